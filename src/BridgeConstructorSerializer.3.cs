@@ -1,0 +1,731 @@
+using System;
+using System.Collections.Generic;
+
+using ProtoBuf.Meta;
+
+using ProtoBuf;
+
+using BridgeBuilder;
+
+using TordeRel;
+using TordeRel.Replay;
+using TordeRel.Replay.TordeRelReplay;
+using ProtoBuf.UnityDataTypes;
+
+#pragma warning disable 414, 3021
+
+public sealed partial class BridgeConstructorSerializer : TypeModel
+{
+
+/// <summary>
+/// Reads one particle by merging wire fields into a, which may be null. The current value of each
+/// member is passed down, so a sub-message that lists only some fields keeps the rest. Unknown
+/// field numbers are skipped, so newer writers stay readable.
+/// </summary>
+private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
+{
+  int fieldNumber;
+  while ((fieldNumber = b.ReadFieldHeader()) > 0)
+  {
+    SubItemToken token;
+    if (fieldNumber == 1)
+    {
+      // The instance is created lazily, on the first field of any number. NoteObject must run
+      // before any member is read, so that reference tracking inside the reader sees this object
+      // first.
+      if ((object) a == null)
+      {
+        SerializedParticle instance = new SerializedParticle();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      SerializedVector3 serializedVector3_1 = a.position;
+      token = ProtoReader.StartSubItem(b);
+      SerializedVector3 serializedVector3_2 = BridgeConstructorSerializer.Read(serializedVector3_1, b);
+      ProtoReader.EndSubItem(token, b);
+      SerializedVector3 serializedVector3_3 = serializedVector3_2;
+      a.position = serializedVector3_3;
+    }
+    else if (fieldNumber == 2)
+    {
+      if ((object) a == null)
+      {
+        SerializedParticle instance = new SerializedParticle();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      Float16 float16_1 = a.rotation;
+      token = ProtoReader.StartSubItem(b);
+      Float16 float16_2 = BridgeConstructorSerializer.Read(float16_1, b);
+      ProtoReader.EndSubItem(token, b);
+      Float16 float16_3 = float16_2;
+      a.rotation = float16_3;
+    }
+    else if (fieldNumber == 3)
+    {
+      if ((object) a == null)
+      {
+        SerializedParticle instance = new SerializedParticle();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      Float16 float16_1 = a.size;
+      token = ProtoReader.StartSubItem(b);
+      Float16 float16_2 = BridgeConstructorSerializer.Read(float16_1, b);
+      ProtoReader.EndSubItem(token, b);
+      Float16 float16_3 = float16_2;
+      a.size = float16_3;
+    }
+    else if (fieldNumber == 4)
+    {
+      if ((object) a == null)
+      {
+        SerializedParticle instance = new SerializedParticle();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      Float16 float16_1 = a.startLifetime;
+      token = ProtoReader.StartSubItem(b);
+      Float16 float16_2 = BridgeConstructorSerializer.Read(float16_1, b);
+      ProtoReader.EndSubItem(token, b);
+      Float16 float16_3 = float16_2;
+      a.startLifetime = float16_3;
+    }
+    else if (fieldNumber == 5)
+    {
+      if ((object) a == null)
+      {
+        SerializedParticle instance = new SerializedParticle();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      Float16 float16_1 = a.lifetime;
+      token = ProtoReader.StartSubItem(b);
+      Float16 float16_2 = BridgeConstructorSerializer.Read(float16_1, b);
+      ProtoReader.EndSubItem(token, b);
+      Float16 float16_3 = float16_2;
+      a.lifetime = float16_3;
+    }
+    else if (fieldNumber == 6)
+    {
+      if ((object) a == null)
+      {
+        SerializedParticle instance = new SerializedParticle();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      SerializedColor32 serializedColor32_1 = a.color;
+      token = ProtoReader.StartSubItem(b);
+      SerializedColor32 serializedColor32_2 = BridgeConstructorSerializer.Read(serializedColor32_1, b);
+      ProtoReader.EndSubItem(token, b);
+      SerializedColor32 serializedColor32_3 = serializedColor32_2;
+      a.color = serializedColor32_3;
+    }
+    else if (fieldNumber == 7)
+    {
+      if ((object) a == null)
+      {
+        SerializedParticle instance = new SerializedParticle();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      SerializedVector3 serializedVector3_1 = a.axisOfRotation;
+      token = ProtoReader.StartSubItem(b);
+      SerializedVector3 serializedVector3_2 = BridgeConstructorSerializer.Read(serializedVector3_1, b);
+      ProtoReader.EndSubItem(token, b);
+      SerializedVector3 serializedVector3_3 = serializedVector3_2;
+      a.axisOfRotation = serializedVector3_3;
+    }
+    else if (fieldNumber == 8)
+    {
+      if ((object) a == null)
+      {
+        SerializedParticle instance = new SerializedParticle();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      // The random seed is a plain varint, unlike the other members, which are nested messages.
+      uint num = b.ReadUInt32();
+      a.randomSeed = num;
+    }
+    else if (fieldNumber == 9)
+    {
+      if ((object) a == null)
+      {
+        SerializedParticle instance = new SerializedParticle();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      SerializedVector3 serializedVector3_1 = a.velocity;
+      token = ProtoReader.StartSubItem(b);
+      SerializedVector3 serializedVector3_2 = BridgeConstructorSerializer.Read(serializedVector3_1, b);
+      ProtoReader.EndSubItem(token, b);
+      SerializedVector3 serializedVector3_3 = serializedVector3_2;
+      a.velocity = serializedVector3_3;
+    }
+    else if (fieldNumber == 10)
+    {
+      if ((object) a == null)
+      {
+        SerializedParticle instance = new SerializedParticle();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      Float16 float16_1 = a.angularVelocity;
+      token = ProtoReader.StartSubItem(b);
+      Float16 float16_2 = BridgeConstructorSerializer.Read(float16_1, b);
+      ProtoReader.EndSubItem(token, b);
+      Float16 float16_3 = float16_2;
+      a.angularVelocity = float16_3;
+    }
+    else
+    {
+      if ((object) a == null)
+      {
+        SerializedParticle instance = new SerializedParticle();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      // Unknown fields still force an instance to exist, so a message with only unknown fields
+      // yields a new object rather than null.
+      b.SkipField();
+    }
+  }
+  // A zero-length message has no headers at all. This still returns a new, noted instance, so
+  // callers never get null back.
+  if ((object) a == null)
+  {
+    SerializedParticle instance = new SerializedParticle();
+    ProtoReader.NoteObject((object) instance, b);
+    a = instance;
+  }
+  return a;
+}
+
+/// <summary>
+/// Writes a particle system as one length-delimited field 1 per keyframe. A derived type is
+/// rejected, so subclass data can never be dropped silently. A null list and an empty list both
+/// write nothing, so a reader cannot tell them apart.
+/// </summary>
+private static void Write(SerializedParticleSystem a, ProtoWriter b)
+{
+  // Only the exact type is accepted. A subclass would need its own schema entry, otherwise its
+  // extra members would be lost.
+  if ((object) ((object) a).GetType() != (object)typeof (SerializedParticleSystem))
+    TypeModel.ThrowUnexpectedSubtype(typeof (SerializedParticleSystem), ((object) a).GetType());
+  List<ParticlesKeyframe> particlesKeyframes = a.particlesKeyframes;
+  if (particlesKeyframes == null)
+    return;
+  
+  foreach (ParticlesKeyframe particlesKeyframe in particlesKeyframes)
+  {
+    ProtoWriter.WriteFieldHeader(1, WireType.String, b);
+    // Passing null instead of the item skips the writer's recursion tracking for this keyframe.
+    // That is acceptable only while keyframes cannot contain their owner.
+    SubItemToken token = ProtoWriter.StartSubItem((object) null, b);
+    BridgeConstructorSerializer.Write(particlesKeyframe, b);
+    ProtoWriter.EndSubItem(token, b);
+  }
+}
+
+private static SerializedParticleSystem Read(SerializedParticleSystem a, ProtoReader b)
+{
+  int fieldNumber;
+  while ((fieldNumber = b.ReadFieldHeader()) > 0)
+  {
+    if (fieldNumber == 1)
+    {
+      if ((object) a == null)
+      {
+        SerializedParticleSystem instance = new SerializedParticleSystem();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      // The list is merged, not replaced. If the target already holds a list, the decoded items
+      // are appended to it in place. A new list is created only when the property was null.
+      List<ParticlesKeyframe> particlesKeywrames1 = a.particlesKeyframes;
+      List<ParticlesKeyframe> particlesKeywrames2 = particlesKeywrames1;
+      if (particlesKeywrames1 == null)
+        particlesKeywrames1 = new List<ParticlesKeyframe>();
+      // Packed and unpacked forms are not mixed here. Every element is its own length-delimited
+      // record under the same field number.
+      int fieldNumber1 = b.FieldNumber;
+      do
+      {
+        List<ParticlesKeyframe> particlesKeywrames3 = particlesKeywrames1;
+        ParticlesKeyframe particlesKeyframe1 = new ParticlesKeyframe();
+        ParticlesKeyframe particlesKeyframe2 = particlesKeyframe1;
+        SubItemToken token = ProtoReader.StartSubItem(b);
+        ParticlesKeyframe particlesKeyframe3 = BridgeConstructorSerializer.Read(particlesKeyframe2, b);
+        ProtoReader.EndSubItem(token, b);
+        particlesKeywrames3.Add(particlesKeyframe3);
+      }
+      while (b.TryReadFieldHeader(fieldNumber1));
+      // The property is assigned only when a fresh list was created. An existing list has already
+      // been filled in place, so reassigning it would be redundant.
+      List<ParticlesKeyframe> particlesKeywrames5 = particlesKeywrames2 == particlesKeywrames1 ? (List<ParticlesKeyframe>) null : particlesKeywrames1;
+      if (particlesKeywrames5 != null)
+        a.particlesKeyframes = particlesKeywrames5;
+    }
+    else
+    {
+      if ((object) a == null)
+      {
+        SerializedParticleSystem instance = new SerializedParticleSystem();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      b.SkipField();
+    }
+  }
+  if ((object) a == null)
+  {
+    SerializedParticleSystem instance = new SerializedParticleSystem();
+    ProtoReader.NoteObject((object) instance, b);
+    a = instance;
+  }
+  return a;
+}
+
+/// <summary>
+/// Each component is written only when it is non-zero. For example, (0, 0, 0, 32767) emits just
+/// field 4. An all-zero quaternion writes an empty message.
+/// </summary>
+private static void Write(SerializedQuaternion a, ProtoWriter b)
+{
+  short x = a.x;
+  if ((int) x != 0)
+  {
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+    ProtoWriter.WriteInt16(x, b);
+  }
+  short y = a.y;
+  if ((int) y != 0)
+  {
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
+    ProtoWriter.WriteInt16(y, b);
+  }
+  short z = a.z;
+  if ((int) z != 0)
+  {
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
+    ProtoWriter.WriteInt16(z, b);
+  }
+  short w = a.w;
+  // The early return is the same zero skip as above, written as a guard because w is the last
+  // field.
+  if ((int) w == 0)
+    return;
+  ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
+  ProtoWriter.WriteInt16(w, b);
+}
+
+/// <summary>
+/// The quaternion is taken and returned by value with no null check. A field missing from the wire
+/// keeps the incoming value, so a caller passing a non-zero seed value must expect it to survive a
+/// zero that was never written.
+/// </summary>
+private static SerializedQuaternion Read(SerializedQuaternion a, ProtoReader b)
+{
+  int fieldNumber;
+  while ((fieldNumber = b.ReadFieldHeader()) > 0)
+  {
+    if (fieldNumber == 1)
+    {
+      short num = b.ReadInt16();
+      a.x = num;
+    }
+    else if (fieldNumber == 2)
+    {
+      short num = b.ReadInt16();
+      a.y = num;
+    }
+    else if (fieldNumber == 3)
+    {
+      short num = b.ReadInt16();
+      a.z = num;
+    }
+    else if (fieldNumber == 4)
+    {
+      short num = b.ReadInt16();
+      a.w = num;
+    }
+    else
+      b.SkipField();
+  }
+  // A value copy is returned, so the caller must store the result. Changes made to a inside this
+  // method are otherwise lost.
+  return a;
+}
+
+/// <summary>
+/// Writes renderer fields 1 to 3 in ascending order.
+/// </summary>
+private static void Write(SerializedRenderer a, ProtoWriter b)
+{
+  if ((object) ((object) a).GetType() != (object)typeof (SerializedRenderer))
+    TypeModel.ThrowUnexpectedSubtype(typeof (SerializedRenderer), ((object) a).GetType());
+  List<BooleanKeyframe> isEnabledKeyframes = a.isEnabledKeyframes;
+  if (isEnabledKeyframes != null)
+  {
+    foreach (BooleanKeyframe booleanKeyframe in isEnabledKeyframes)
+    {
+      ProtoWriter.WriteFieldHeader(1, WireType.String, b);
+      SubItemToken token = ProtoWriter.StartSubItem((object) null, b);
+      BridgeConstructorSerializer.Write(booleanKeyframe, b);
+      ProtoWriter.EndSubItem(token, b);
+    }
+  }
+  int lightmapIndex = a.lightmapIndex;
+  // 65535 (ushort.MaxValue) is treated as the default and omitted, while 0 is written. A reader
+  // only gets 65535 back if its fresh instance starts with that value.
+  if (lightmapIndex != (int) ushort.MaxValue)
+  {
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
+    ProtoWriter.WriteInt32(lightmapIndex, b);
+  }
+  // The scale-offset is written on every call, even when it holds default values. The reader
+  // therefore always sees field 3 for renderers written here.
+  SerializedVector4 lightmapScaleOffset = a.lightmapScaleOffset;
+  ProtoWriter.WriteFieldHeader(3, WireType.String, b);
+  SubItemToken token1 = ProtoWriter.StartSubItem((object) null, b);
+  BridgeConstructorSerializer.Write(lightmapScaleOffset, b);
+  ProtoWriter.EndSubItem(token1, b);
+}
+
+/// <summary>
+/// This merges into a, creating it on the first field just as the particle reader does. The
+/// lightmap index is read as a signed varint to match WriteInt32.
+/// </summary>
+private static SerializedRenderer Read(SerializedRenderer a, ProtoReader b)
+{
+  int fieldNumber;
+  while ((fieldNumber = b.ReadFieldHeader()) > 0)
+  {
+    if (fieldNumber == 1)
+    {
+      if ((object) a == null)
+      {
+        SerializedRenderer instance = new SerializedRenderer();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      List<BooleanKeyframe> booleanKeyframes1 = a.isEnabledKeyframes;
+      List<BooleanKeyframe> booleanKeyframes2 = booleanKeyframes1;
+      if (booleanKeyframes1 == null)
+        booleanKeyframes1 = new List<BooleanKeyframe>();
+      int fieldNumber1 = b.FieldNumber;
+      do
+      {
+        List<BooleanKeyframe> booleanKeyframes3 = booleanKeyframes1;
+        BooleanKeyframe booleanKeyframe1 = new BooleanKeyframe();
+        BooleanKeyframe booleanKeyframe2 = booleanKeyframe1;
+        SubItemToken token = ProtoReader.StartSubItem(b);
+        BooleanKeyframe booleanKeyframe3 = BridgeConstructorSerializer.Read(booleanKeyframe2, b);
+        ProtoReader.EndSubItem(token, b);
+        booleanKeyframes3.Add(booleanKeyframe3);
+      }
+      while (b.TryReadFieldHeader(fieldNumber1));
+      List<BooleanKeyframe> booleanKeyframes5 = booleanKeyframes2 == booleanKeyframes1 ? (List<BooleanKeyframe>) null : booleanKeyframes1;
+      if (booleanKeyframes5 != null)
+        a.isEnabledKeyframes = booleanKeyframes5;
+    }
+    else if (fieldNumber == 2)
+    {
+      if ((object) a == null)
+      {
+        SerializedRenderer instance = new SerializedRenderer();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      int num = b.ReadInt32();
+      a.lightmapIndex = num;
+    }
+    else if (fieldNumber == 3)
+    {
+      if ((object) a == null)
+      {
+        SerializedRenderer instance = new SerializedRenderer();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      // The existing scale-offset is passed in, so any component left out of the nested message
+      // keeps its current value.
+      SerializedVector4 serializedVector4_1 = a.lightmapScaleOffset;
+      SubItemToken token = ProtoReader.StartSubItem(b);
+      SerializedVector4 serializedVector4_2 = BridgeConstructorSerializer.Read(serializedVector4_1, b);
+      ProtoReader.EndSubItem(token, b);
+      SerializedVector4 serializedVector4_3 = serializedVector4_2;
+      a.lightmapScaleOffset = serializedVector4_3;
+    }
+    else
+    {
+      if ((object) a == null)
+      {
+        SerializedRenderer instance = new SerializedRenderer();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      b.SkipField();
+    }
+  }
+  if ((object) a == null)
+  {
+    SerializedRenderer instance = new SerializedRenderer();
+    ProtoReader.NoteObject((object) instance, b);
+    a = instance;
+  }
+  return a;
+}
+
+private static void Write(SerializedSkinnedMeshRenderer a, ProtoWriter b)
+{
+  if ((object) ((object) a).GetType() != (object)typeof (SerializedSkinnedMeshRenderer))
+    TypeModel.ThrowUnexpectedSubtype(typeof (SerializedSkinnedMeshRenderer), ((object) a).GetType());
+  List<SerializedBlendShape> blendShapes = a.blendShapes;
+  if (blendShapes == null)
+    return;
+  
+  foreach (SerializedBlendShape serializedBlendShape in blendShapes)
+  {
+    ProtoWriter.WriteFieldHeader(1, WireType.String, b);
+    // Unlike the other list writers, the blend shape itself is passed to StartSubItem. This lets
+    // the writer track it and detect a shape that ends up nested inside itself.
+    SubItemToken token = ProtoWriter.StartSubItem((object) serializedBlendShape, b);
+    BridgeConstructorSerializer.Write(serializedBlendShape, b);
+    ProtoWriter.EndSubItem(token, b);
+  }
+}
+
+private static SerializedSkinnedMeshRenderer Read(SerializedSkinnedMeshRenderer a, ProtoReader b)
+{
+  int fieldNumber;
+  while ((fieldNumber = b.ReadFieldHeader()) > 0)
+  {
+    if (fieldNumber == 1)
+    {
+      if ((object) a == null)
+      {
+        SerializedSkinnedMeshRenderer instance = new SerializedSkinnedMeshRenderer();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      List<SerializedBlendShape> serializedBlendShapes1 = a.blendShapes;
+      List<SerializedBlendShape> serializedBlendShapes2 = serializedBlendShapes1;
+      if (serializedBlendShapes1 == null)
+        serializedBlendShapes1 = new List<SerializedBlendShape>();
+      int fieldNumber1 = b.FieldNumber;
+      do
+      {
+        List<SerializedBlendShape> serializedBlendShapes3 = serializedBlendShapes1;
+        SubItemToken token = ProtoReader.StartSubItem(b);
+        // Null is passed, so the blend-shape reader builds each element itself. Nothing is
+        // pre-allocated here, unlike the other keyframe lists.
+        SerializedBlendShape serializedBlendShape = BridgeConstructorSerializer.Read((SerializedBlendShape) null, b);
+        ProtoReader.EndSubItem(token, b);
+        serializedBlendShapes3.Add(serializedBlendShape);
+      }
+      while (b.TryReadFieldHeader(fieldNumber1));
+      List<SerializedBlendShape> serializedBlendShapes5 = serializedBlendShapes2 == serializedBlendShapes1 ? (List<SerializedBlendShape>) null : serializedBlendShapes1;
+      if (serializedBlendShapes5 != null)
+        a.blendShapes = serializedBlendShapes5;
+    }
+    else
+    {
+      if ((object) a == null)
+      {
+        SerializedSkinnedMeshRenderer instance = new SerializedSkinnedMeshRenderer();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      b.SkipField();
+    }
+  }
+  if ((object) a == null)
+  {
+    SerializedSkinnedMeshRenderer instance = new SerializedSkinnedMeshRenderer();
+    ProtoReader.NoteObject((object) instance, b);
+    a = instance;
+  }
+  return a;
+}
+
+/// <summary>
+/// Writes the three transform keyframe lists as fields 1, 2 and 3, in that order. Each list is
+/// skipped independently when it is null.
+/// </summary>
+private static void Write(SerializedTransform a, ProtoWriter b)
+{
+  if ((object) ((object) a).GetType() != (object)typeof (SerializedTransform))
+    TypeModel.ThrowUnexpectedSubtype(typeof (SerializedTransform), ((object) a).GetType());
+  List<StuntsPositionKeyframe> positionKeyframes = a.positionKeyframes;
+  if (positionKeyframes != null)
+  {
+    foreach (StuntsPositionKeyframe positionKeyframe in positionKeyframes)
+    {
+      ProtoWriter.WriteFieldHeader(1, WireType.String, b);
+      SubItemToken token = ProtoWriter.StartSubItem((object) null, b);
+      BridgeConstructorSerializer.Write(positionKeyframe, b);
+      ProtoWriter.EndSubItem(token, b);
+    }
+  }
+  List<QuaternionKeyframe> rotationKeyframes = a.rotationKeyframes;
+  if (rotationKeyframes != null)
+  {
+    foreach (QuaternionKeyframe quaternionKeyframe in rotationKeyframes)
+    {
+      ProtoWriter.WriteFieldHeader(2, WireType.String, b);
+      SubItemToken token = ProtoWriter.StartSubItem((object) null, b);
+      BridgeConstructorSerializer.Write(quaternionKeyframe, b);
+      ProtoWriter.EndSubItem(token, b);
+    }
+  }
+  List<Vector3Keyframe> scaleKeyframes = a.scaleKeyframes;
+  // Returning here is safe only because scale is the last field. Any field added after it must not
+  // sit behind this return.
+  if (scaleKeyframes == null)
+    return;
+
+  foreach (Vector3Keyframe vector3Keyframe in scaleKeyframes)
+  {
+    ProtoWriter.WriteFieldHeader(3, WireType.String, b);
+    SubItemToken token = ProtoWriter.StartSubItem((object) null, b);
+    BridgeConstructorSerializer.Write(vector3Keyframe, b);
+    ProtoWriter.EndSubItem(token, b);
+  }
+}
+
+/// <summary>
+/// Each of the three lists is merged with the same append-or-create rule as the particle-system
+/// reader. A stream may repeat a field number in separate runs, and each run adds to the same list.
+/// </summary>
+private static SerializedTransform Read(SerializedTransform a, ProtoReader b)
+{
+  int fieldNumber;
+  while ((fieldNumber = b.ReadFieldHeader()) > 0)
+  {
+    if (fieldNumber == 1)
+    {
+      if ((object) a == null)
+      {
+        SerializedTransform instance = new SerializedTransform();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      List<StuntsPositionKeyframe> positionKeyframes1 = a.positionKeyframes;
+      List<StuntsPositionKeyframe> positionKeyframes2 = positionKeyframes1;
+      if (positionKeyframes1 == null)
+        positionKeyframes1 = new List<StuntsPositionKeyframe>();
+      int fieldNumber1 = b.FieldNumber;
+      do
+      {
+        List<StuntsPositionKeyframe> positionKeyframes3 = positionKeyframes1;
+        StuntsPositionKeyframe positionKeyframe1 = new StuntsPositionKeyframe();
+        StuntsPositionKeyframe positionKeyframe2 = positionKeyframe1;
+        SubItemToken token = ProtoReader.StartSubItem(b);
+        StuntsPositionKeyframe positionKeyframe3 = BridgeConstructorSerializer.Read(positionKeyframe2, b);
+        ProtoReader.EndSubItem(token, b);
+        positionKeyframes3.Add(positionKeyframe3);
+      }
+      while (b.TryReadFieldHeader(fieldNumber1));
+      List<StuntsPositionKeyframe> positionKeyframes5 = positionKeyframes2 == positionKeyframes1 ? (List<StuntsPositionKeyframe>) null : positionKeyframes1;
+      if (positionKeyframes5 != null)
+        a.positionKeyframes = positionKeyframes5;
+    }
+    else if (fieldNumber == 2)
+    {
+      if ((object) a == null)
+      {
+        SerializedTransform instance = new SerializedTransform();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      List<QuaternionKeyframe> quaternionKeyframes1 = a.rotationKeyframes;
+      List<QuaternionKeyframe> quaternionKeyframes2 = quaternionKeyframes1;
+      if (quaternionKeyframes1 == null)
+        quaternionKeyframes1 = new List<QuaternionKeyframe>();
+      int fieldNumber1 = b.FieldNumber;
+      do
+      {
+        List<QuaternionKeyframe> quaternionKeyframes3 = quaternionKeyframes1;
+        QuaternionKeyframe quaternionKeyframe1 = new QuaternionKeyframe();
+        QuaternionKeyframe quaternionKeyframe2 = quaternionKeyframe1;
+        SubItemToken token = ProtoReader.StartSubItem(b);
+        QuaternionKeyframe quaternionKeyframe3 = BridgeConstructorSerializer.Read(quaternionKeyframe2, b);
+        ProtoReader.EndSubItem(token, b);
+        quaternionKeyframes3.Add(quaternionKeyframe3);
+      }
+      while (b.TryReadFieldHeader(fieldNumber1));
+      List<QuaternionKeyframe> quaternionKeyframes5 = quaternionKeyframes2 == quaternionKeyframes1 ? (List<QuaternionKeyframe>) null : quaternionKeyframes1;
+      if (quaternionKeyframes5 != null)
+        a.rotationKeyframes = quaternionKeyframes5;
+    }
+    else if (fieldNumber == 3)
+    {
+      if ((object) a == null)
+      {
+        SerializedTransform instance = new SerializedTransform();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      List<Vector3Keyframe> vector3Keyframes1 = a.scaleKeyframes;
+      List<Vector3Keyframe> vector3Keyframes2 = vector3Keyframes1;
+      if (vector3Keyframes1 == null)
+        vector3Keyframes1 = new List<Vector3Keyframe>();
+      int fieldNumber1 = b.FieldNumber;
+      do
+      {
+        List<Vector3Keyframe> vector3Keyframes3 = vector3Keyframes1;
+        Vector3Keyframe vector3Keyframe1 = new Vector3Keyframe();
+        Vector3Keyframe vector3Keyframe2 = vector3Keyframe1;
+        SubItemToken token = ProtoReader.StartSubItem(b);
+        Vector3Keyframe vector3Keyframe3 = BridgeConstructorSerializer.Read(vector3Keyframe2, b);
+        ProtoReader.EndSubItem(token, b);
+        vector3Keyframes3.Add(vector3Keyframe3);
+      }
+      while (b.TryReadFieldHeader(fieldNumber1));
+      List<Vector3Keyframe> vector3Keyframes5 = vector3Keyframes2 == vector3Keyframes1 ? (List<Vector3Keyframe>) null : vector3Keyframes1;
+      if (vector3Keyframes5 != null)
+        a.scaleKeyframes = vector3Keyframes5;
+    }
+    else
+    {
+      if ((object) a == null)
+      {
+        SerializedTransform instance = new SerializedTransform();
+        ProtoReader.NoteObject((object) instance, b);
+        a = instance;
+      }
+      b.SkipField();
+    }
+  }
+  if ((object) a == null)
+  {
+    SerializedTransform instance = new SerializedTransform();
+    ProtoReader.NoteObject((object) instance, b);
+    a = instance;
+  }
+  return a;
+}
+
+/// <summary>
+/// Writes only the text keyframes as repeated field 1. A null list produces an empty message, and
+/// reading that message back yields an instance whose list is left as it was constructed.
+/// </summary>
+private static void Write(SerializedUiText a, ProtoWriter b)
+{
+  if ((object) ((object) a).GetType() != (object)typeof (SerializedUiText))
+    TypeModel.ThrowUnexpectedSubtype(typeof (SerializedUiText), ((object) a).GetType());
+  List<StringKeyframe> textKeyframes = a.textKeyframes;
+  if (textKeyframes == null)
+    return;
+  
+  foreach (StringKeyframe stringKeyframe in textKeyframes)
+  {
+    ProtoWriter.WriteFieldHeader(1, WireType.String, b);
+    SubItemToken token = ProtoWriter.StartSubItem((object) null, b);
+    BridgeConstructorSerializer.Write(stringKeyframe, b);
+    ProtoWriter.EndSubItem(token, b);
+  }
+}
+}
