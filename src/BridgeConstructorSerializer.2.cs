@@ -55,7 +55,7 @@ using System.Collections.Generic;
                 // false is never written because it is the wire default. A reader that receives no
                 // field 4 leaves isLooping at whatever the constructor set.
                 if (f != false) {
-                    ProtoWriter.WriteFieldHeader (4, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader (4, WireType.Variant, b);
                     ProtoWriter.WriteBoolean (f, b);
                 }
             }
@@ -261,13 +261,13 @@ using System.Collections.Generic;
             {
                 bool f = (bool) a.isBatchable;
                 if (f != false) {
-                    ProtoWriter.WriteFieldHeader (1, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader (1, WireType.Variant, b);
                     ProtoWriter.WriteBoolean (f, b);
                 }
             }{
                 bool f = (bool) a.isTrack;
                 if (f != false) {
-                    ProtoWriter.WriteFieldHeader (2, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader (2, WireType.Variant, b);
                     ProtoWriter.WriteBoolean (f, b);
                 }
             }{
@@ -275,7 +275,7 @@ using System.Collections.Generic;
                 // The zero member is omitted like any default. Every other member must appear in
                 // the switch below, or writing throws.
                 if (f != BridgeLinkType.NoMechanicalSignificance) {
-                    ProtoWriter.WriteFieldHeader (3, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader (3, WireType.Variant, b);
                     switch (f) {
                         default:
                             // An enum value outside the four mapped members makes writing fail
@@ -487,7 +487,7 @@ using System.Collections.Generic;
                 // Zero channels are omitted. Fully transparent black writes an empty message.
                 byte c1 = (byte) a.r;
                 if (c1 != 0) {
-                    ProtoWriter.WriteFieldHeader (1, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader (1, WireType.Variant, b);
                     // Each byte is written as a varint. Values 0 to 127 take one byte, and 128 to
                     // 255 take two.
                     ProtoWriter.WriteByte (c1, b);
@@ -495,19 +495,19 @@ using System.Collections.Generic;
             }{
                 byte c1 = (byte) a.g;
                 if (c1 != 0) {
-                    ProtoWriter.WriteFieldHeader (2, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader (2, WireType.Variant, b);
                     ProtoWriter.WriteByte (c1, b);
                 }
             }{
                 byte c1 = (byte) a.b;
                 if (c1 != 0) {
-                    ProtoWriter.WriteFieldHeader (3, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader (3, WireType.Variant, b);
                     ProtoWriter.WriteByte (c1, b);
                 }
             }{
                 byte c1 = (byte) a.a;
                 if (c1 != 0) {
-                    ProtoWriter.WriteFieldHeader (4, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader (4, WireType.Variant, b);
                     ProtoWriter.WriteByte (c1, b);
                 }
             }}
@@ -691,7 +691,7 @@ using System.Collections.Generic;
                 // seed.
                 uint f = (uint) a.randomSeed;
                 if (f != 0) {
-                    ProtoWriter.WriteFieldHeader (8, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader (8, WireType.Variant, b);
                     // An unsigned varint takes 1 to 5 bytes. For example, 300 is encoded in two
                     // bytes.
                     ProtoWriter.WriteUInt32 (f, b);

@@ -5,7 +5,6 @@ using ProtoBuf.Meta;
 
 using ProtoBuf;
 
-using BridgeBuilder;
 
 using TordeRel;
 using TordeRel.Replay;

@@ -5,6 +5,7 @@ using ProtoBuf.Meta;
 using ProtoBuf.Serializers;
 using ProtoBuf.UnityDataTypes;
 using TordeRel.Replay;
+using TordeRelReplay = TordeRel.Replay.TordeRelReplay;
 
 public sealed partial class BridgeConstructorSerializer : TypeModel
 {
