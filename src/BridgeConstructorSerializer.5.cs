@@ -736,5 +736,221 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
         }
     }
 
+    /// <summary>
+    /// Mirrors the writer above: fields 1 to 7, with the bounds merged into the ones the target
+    /// already holds.
+    /// </summary>
+    private static global::SerializedReplaySavegame Read(global::SerializedReplaySavegame obj, ProtoBuf.ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            if (obj == null)
+            {
+                obj = new global::SerializedReplaySavegame();
+                ProtoBuf.ProtoReader.NoteObject(obj, source);
+            }
+            switch (num)
+            {
+                case 1:
+                    {
+                        string val = source.ReadString();
+                        if (val != null) obj.id = val;
+                        break;
+                    }
+                case 2:
+                    {
+                        string val = source.ReadString();
+                        if (val != null) obj.name = val;
+                        break;
+                    }
+                case 3:
+                    {
+                        long val = source.ReadInt64();
+                        {
+                            obj.lastWriteTimeTicks = val;
+                        }
+                        break;
+                    }
+                case 4:
+                    {
+                        int raw = source.ReadInt32();
+                        global::ScoringResult val = default(global::ScoringResult);
+                        // The same fixed wire numbers as the writer; any other number throws.
+                        switch (raw)
+                        {
+                            case 0:
+                                val = global::ScoringResult.FAILED;
+                                break;
+                            case 1:
+                                val = global::ScoringResult.PASSED;
+                                break;
+                            case 2:
+                                val = global::ScoringResult.PASSED_WITH_SINGLE_SWING;
+                                break;
+                            default:
+                                source.ThrowEnumException(typeof(global::ScoringResult), raw);
+                                break;
+                        }
+                        {
+                            obj.scoringResult = val;
+                        }
+                        break;
+                    }
+                case 5:
+                    {
+                        int val = source.ReadInt32();
+                        {
+                            obj.score = val;
+                        }
+                        break;
+                    }
+                case 6:
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                        global::ProtoBuf.UnityDataTypes.float3 val = Read(obj.positionMin, source);
+                        ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        if (val != null) obj.positionMin = val;
+                        break;
+                    }
+                case 7:
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                        global::ProtoBuf.UnityDataTypes.float3 val = Read(obj.positionMax, source);
+                        ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        if (val != null) obj.positionMax = val;
+                        break;
+                    }
+                default:
+                    {
+                        source.SkipField();
+                        break;
+                    }
+            }
+        }
+        if (obj == null)
+        {
+            obj = new global::SerializedReplaySavegame();
+            ProtoBuf.ProtoReader.NoteObject(obj, source);
+        }
+        return obj;
+    }
+
+    /// <summary>
+    /// The statistics carry no fields: only the exact type is checked, and the reader skips
+    /// every field it meets.
+    /// </summary>
+    private static void Write(SerializedStatistics obj, ProtoBuf.ProtoWriter dest)
+    {
+        if (((object)obj).GetType() != typeof(SerializedStatistics)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SerializedStatistics), ((object)obj).GetType());
+    }
+    private static global::SerializedStatistics Read(global::SerializedStatistics obj, ProtoBuf.ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            if (obj == null)
+            {
+                obj = new global::SerializedStatistics();
+                ProtoBuf.ProtoReader.NoteObject(obj, source);
+            }
+            source.SkipField();
+        }
+        if (obj == null)
+        {
+            obj = new global::SerializedStatistics();
+            ProtoBuf.ProtoReader.NoteObject(obj, source);
+        }
+        return obj;
+    }
+
+    /// <summary>
+    /// A tutorial state carries no fields either, with the same rules as the statistics.
+    /// </summary>
+    private static void Write(SerializedTutorialState obj, ProtoBuf.ProtoWriter dest)
+    {
+        if (((object)obj).GetType() != typeof(SerializedTutorialState)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SerializedTutorialState), ((object)obj).GetType());
+    }
+    private static global::SerializedTutorialState Read(global::SerializedTutorialState obj, ProtoBuf.ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            if (obj == null)
+            {
+                obj = new global::SerializedTutorialState();
+                ProtoBuf.ProtoReader.NoteObject(obj, source);
+            }
+            source.SkipField();
+        }
+        if (obj == null)
+        {
+            obj = new global::SerializedTutorialState();
+            ProtoBuf.ProtoReader.NoteObject(obj, source);
+        }
+        return obj;
+    }
+
+    /// <summary>
+    /// One offerwall entry: field 1 the key, field 2 the counter, each omitted when null.
+    /// </summary>
+    private static void Write(global::System.Collections.Generic.KeyValuePair<string, ProtoBuf.UnityDataTypes.HackerSafeInt> obj, ProtoBuf.ProtoWriter dest)
+    {
+        {
+            string val = obj.Key;
+            if (val != null)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+                ProtoBuf.ProtoWriter.WriteString(val, dest);
+            }
+        }
+        {
+            global::ProtoBuf.UnityDataTypes.HackerSafeInt val = obj.Value;
+            if (val != null)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(val, dest);
+                Write(val, dest);
+                ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+            }
+        }
+    }
+    /// <summary>
+    /// A pair cannot be changed in place, so its parts start from the pair passed in and a new
+    /// pair is returned.
+    /// </summary>
+    private static global::System.Collections.Generic.KeyValuePair<string, ProtoBuf.UnityDataTypes.HackerSafeInt> Read(global::System.Collections.Generic.KeyValuePair<string, ProtoBuf.UnityDataTypes.HackerSafeInt> obj, ProtoBuf.ProtoReader source)
+    {
+        string key = obj.Key;
+        global::ProtoBuf.UnityDataTypes.HackerSafeInt value = obj.Value;
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+        {
+            switch (num)
+            {
+                case 1:
+                    {
+                        string val = source.ReadString();
+                        if (val != null) key = val;
+                        break;
+                    }
+                case 2:
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                        global::ProtoBuf.UnityDataTypes.HackerSafeInt val = Read(value, source);
+                        ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        if (val != null) value = val;
+                        break;
+                    }
+                default:
+                    {
+                        source.SkipField();
+                        break;
+                    }
+            }
+        }
+        return new global::System.Collections.Generic.KeyValuePair<string, ProtoBuf.UnityDataTypes.HackerSafeInt>(key, value);
+    }
+
     #endregion
 }

@@ -5,9 +5,383 @@ using TordeRel.Replay.TordeRelReplay;
 using TordeRel.Replay.TordeRelReplay.Serialization;
 using ProtoBuf;
 using ProtoBuf.Meta;
+using ProtoBuf.UnityDataTypes;
 
 public sealed partial class BridgeConstructorSerializer : TypeModel
 {
+    // A type's key is its place in this table. The WriteNetObject and ReadNetObject calls name
+    // keys 8, 35 and 40, so an entry must never move; keys 5 to 7 are unused.
+    private static readonly Type[] knownTypes = new Type[]
+    {
+        typeof(BooleanKeyframe), typeof(ColorKeyframe), typeof(FloatKeyframe), typeof(ParticlesKeyframe),
+        typeof(QuaternionKeyframe), null, null, null, typeof(GameObjectTrack), typeof(Replay),
+        typeof(ReplayHeader), typeof(SerializedActivateCameraBlur), typeof(SerializedAudioSource),
+        typeof(SerializedBlendShape), typeof(SerializedBridgeLinkColor), typeof(SerializedColor),
+        typeof(SerializedColor32), typeof(SerializedGameObject), typeof(SerializedParticle),
+        typeof(SerializedParticleSystem), typeof(SerializedQuaternion), typeof(SerializedRenderer),
+        typeof(SerializedSkinnedMeshRenderer), typeof(SerializedTransform), typeof(SerializedUiText),
+        typeof(SerializedVector3), typeof(SerializedVector4), typeof(SerializedVehicleCollisionEffectsMaterialColor),
+        typeof(StringKeyframe), typeof(StuntsPositionKeyframe), typeof(Vector3Keyframe), typeof(Float16),
+        typeof(float2), typeof(float3), typeof(HackerSafeInt), typeof(SerializedBridgeSavegame),
+        typeof(SerializedLevel), typeof(SerializedLevelPackage), typeof(SerializedProfile),
+        typeof(SerializedProfileHeader), typeof(SerializedReplaySavegame), typeof(SerializedStatistics),
+        typeof(SerializedTutorialState)
+    };
+
+    /// <summary>
+    /// A type outside the table gets -1, so protobuf-net refuses it.
+    /// </summary>
+    protected override int GetKeyImpl(Type key)
+    {
+        return Array.IndexOf(knownTypes, key);
+    }
+
+    protected override void Serialize(int key, object value, ProtoWriter dest)
+    {
+        switch (key)
+        {
+            case 0: Write((BooleanKeyframe)value, dest); break;
+            case 1: Write((ColorKeyframe)value, dest); break;
+            case 2: Write((FloatKeyframe)value, dest); break;
+            case 3: Write((ParticlesKeyframe)value, dest); break;
+            case 4: Write((QuaternionKeyframe)value, dest); break;
+            case 8: Write((GameObjectTrack)value, dest); break;
+            case 9: Write((Replay)value, dest); break;
+            case 10: Write((ReplayHeader)value, dest); break;
+            case 11: Write((SerializedActivateCameraBlur)value, dest); break;
+            case 12: Write((SerializedAudioSource)value, dest); break;
+            case 13: Write((SerializedBlendShape)value, dest); break;
+            case 14: Write((SerializedBridgeLinkColor)value, dest); break;
+            case 15: Write((SerializedColor)value, dest); break;
+            case 16: Write((SerializedColor32)value, dest); break;
+            case 17: Write((SerializedGameObject)value, dest); break;
+            case 18: Write((SerializedParticle)value, dest); break;
+            case 19: Write((SerializedParticleSystem)value, dest); break;
+            case 20: Write((SerializedQuaternion)value, dest); break;
+            case 21: Write((SerializedRenderer)value, dest); break;
+            case 22: Write((SerializedSkinnedMeshRenderer)value, dest); break;
+            case 23: Write((SerializedTransform)value, dest); break;
+            case 24: Write((SerializedUiText)value, dest); break;
+            case 25: Write((SerializedVector3)value, dest); break;
+            case 26: Write((SerializedVector4)value, dest); break;
+            case 27: Write((SerializedVehicleCollisionEffectsMaterialColor)value, dest); break;
+            case 28: Write((StringKeyframe)value, dest); break;
+            case 29: Write((StuntsPositionKeyframe)value, dest); break;
+            case 30: Write((Vector3Keyframe)value, dest); break;
+            case 31: Write((Float16)value, dest); break;
+            case 32: Write((float2)value, dest); break;
+            case 33: Write((float3)value, dest); break;
+            case 34: Write((HackerSafeInt)value, dest); break;
+            case 35: Write((SerializedBridgeSavegame)value, dest); break;
+            case 36: Write((SerializedLevel)value, dest); break;
+            case 37: Write((SerializedLevelPackage)value, dest); break;
+            case 38: Write((SerializedProfile)value, dest); break;
+            case 39: Write((SerializedProfileHeader)value, dest); break;
+            case 40: Write((SerializedReplaySavegame)value, dest); break;
+            case 41: Write((SerializedStatistics)value, dest); break;
+            case 42: Write((SerializedTutorialState)value, dest); break;
+        }
+    }
+
+    /// <summary>
+    /// A struct is handed in as null at the top level, so it is read into its default value.
+    /// </summary>
+    protected override object Deserialize(int key, object value, ProtoReader source)
+    {
+        switch (key)
+        {
+            case 0: return Read((BooleanKeyframe)(value ?? default(BooleanKeyframe)), source);
+            case 1: return Read((ColorKeyframe)(value ?? default(ColorKeyframe)), source);
+            case 2: return Read((FloatKeyframe)(value ?? default(FloatKeyframe)), source);
+            case 3: return Read((ParticlesKeyframe)(value ?? default(ParticlesKeyframe)), source);
+            case 4: return Read((QuaternionKeyframe)(value ?? default(QuaternionKeyframe)), source);
+            case 8: return Read((GameObjectTrack)value, source);
+            case 9: return Read((Replay)value, source);
+            case 10: return Read((ReplayHeader)value, source);
+            case 11: return Read((SerializedActivateCameraBlur)value, source);
+            case 12: return Read((SerializedAudioSource)value, source);
+            case 13: return Read((SerializedBlendShape)value, source);
+            case 14: return Read((SerializedBridgeLinkColor)value, source);
+            case 15: return Read((SerializedColor)(value ?? default(SerializedColor)), source);
+            case 16: return Read((SerializedColor32)(value ?? default(SerializedColor32)), source);
+            case 17: return Read((SerializedGameObject)value, source);
+            case 18: return Read((SerializedParticle)value, source);
+            case 19: return Read((SerializedParticleSystem)value, source);
+            case 20: return Read((SerializedQuaternion)(value ?? default(SerializedQuaternion)), source);
+            case 21: return Read((SerializedRenderer)value, source);
+            case 22: return Read((SerializedSkinnedMeshRenderer)value, source);
+            case 23: return Read((SerializedTransform)value, source);
+            case 24: return Read((SerializedUiText)value, source);
+            case 25: return Read((SerializedVector3)(value ?? default(SerializedVector3)), source);
+            case 26: return Read((SerializedVector4)(value ?? default(SerializedVector4)), source);
+            case 27: return Read((SerializedVehicleCollisionEffectsMaterialColor)value, source);
+            case 28: return Read((StringKeyframe)(value ?? default(StringKeyframe)), source);
+            case 29: return Read((StuntsPositionKeyframe)(value ?? default(StuntsPositionKeyframe)), source);
+            case 30: return Read((Vector3Keyframe)(value ?? default(Vector3Keyframe)), source);
+            case 31: return Read((Float16)(value ?? default(Float16)), source);
+            case 32: return Read((float2)value, source);
+            case 33: return Read((float3)value, source);
+            case 34: return Read((HackerSafeInt)value, source);
+            case 35: return Read((SerializedBridgeSavegame)value, source);
+            case 36: return Read((SerializedLevel)value, source);
+            case 37: return Read((SerializedLevelPackage)value, source);
+            case 38: return Read((SerializedProfile)value, source);
+            case 39: return Read((SerializedProfileHeader)value, source);
+            case 40: return Read((SerializedReplaySavegame)value, source);
+            case 41: return Read((SerializedStatistics)value, source);
+            case 42: return Read((SerializedTutorialState)value, source);
+            default: return null;
+        }
+    }
+
+    /// <summary>
+    /// The time is always written as a sub-message. The value is written only when true, so false
+    /// comes back as the default.
+    /// </summary>
+    private static void Write(BooleanKeyframe keyframe, ProtoWriter writer)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+        SubItemToken token = ProtoWriter.StartSubItem(null, writer);
+        Write(keyframe.time, writer);
+        ProtoWriter.EndSubItem(token, writer);
+        bool value = keyframe.value;
+        if (value)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+            ProtoWriter.WriteBoolean(value, writer);
+        }
+    }
+
+    /// <summary>
+    /// Keyframes are values, so they are neither created nor noted. A field absent from the
+    /// stream keeps the value passed in, and the caller stores the result. The same holds for the
+    /// other keyframe readers below.
+    /// </summary>
+    private static BooleanKeyframe Read(BooleanKeyframe keyframe, ProtoReader reader)
+    {
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+        {
+            if (fieldNumber != 1)
+            {
+                if (fieldNumber != 2)
+                {
+                    reader.SkipField();
+                }
+                else
+                {
+                    keyframe.value = reader.ReadBoolean();
+                }
+            }
+            else
+            {
+                SubItemToken token = ProtoReader.StartSubItem(reader);
+                keyframe.time = Read(keyframe.time, reader);
+                ProtoReader.EndSubItem(token, reader);
+            }
+        }
+        return keyframe;
+    }
+
+    /// <summary>
+    /// The colour is always written as a sub-message, even when every channel is zero.
+    /// </summary>
+    private static void Write(ColorKeyframe keyframe, ProtoWriter writer)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+        SubItemToken token = ProtoWriter.StartSubItem(null, writer);
+        Write(keyframe.time, writer);
+        ProtoWriter.EndSubItem(token, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+        token = ProtoWriter.StartSubItem(null, writer);
+        Write(keyframe.value, writer);
+        ProtoWriter.EndSubItem(token, writer);
+    }
+
+    private static ColorKeyframe Read(ColorKeyframe keyframe, ProtoReader reader)
+    {
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+        {
+            if (fieldNumber != 1)
+            {
+                if (fieldNumber != 2)
+                {
+                    reader.SkipField();
+                }
+                else
+                {
+                    SubItemToken token = ProtoReader.StartSubItem(reader);
+                    keyframe.value = Read(keyframe.value, reader);
+                    ProtoReader.EndSubItem(token, reader);
+                }
+            }
+            else
+            {
+                SubItemToken token = ProtoReader.StartSubItem(reader);
+                keyframe.time = Read(keyframe.time, reader);
+                ProtoReader.EndSubItem(token, reader);
+            }
+        }
+        return keyframe;
+    }
+
+    /// <summary>
+    /// Zero is omitted because it is the reader's default. Any other value, NaN included, is
+    /// written as 4 fixed bytes.
+    /// </summary>
+    private static void Write(FloatKeyframe keyframe, ProtoWriter writer)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+        SubItemToken token = ProtoWriter.StartSubItem(null, writer);
+        Write(keyframe.time, writer);
+        ProtoWriter.EndSubItem(token, writer);
+        float value = keyframe.value;
+        if (value != 0f)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
+            ProtoWriter.WriteSingle(value, writer);
+        }
+    }
+
+    private static FloatKeyframe Read(FloatKeyframe keyframe, ProtoReader reader)
+    {
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+        {
+            if (fieldNumber != 1)
+            {
+                if (fieldNumber != 2)
+                {
+                    reader.SkipField();
+                }
+                else
+                {
+                    keyframe.value = reader.ReadSingle();
+                }
+            }
+            else
+            {
+                SubItemToken token = ProtoReader.StartSubItem(reader);
+                keyframe.time = Read(keyframe.time, reader);
+                ProtoReader.EndSubItem(token, reader);
+            }
+        }
+        return keyframe;
+    }
+
+    /// <summary>
+    /// Each particle is its own field 2 entry, in list order. The particle is passed to
+    /// StartSubItem, as the skinned-mesh writer does for blend shapes, so a particle nested inside
+    /// itself is detected.
+    /// </summary>
+    private static void Write(ParticlesKeyframe keyframe, ProtoWriter writer)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+        SubItemToken token = ProtoWriter.StartSubItem(null, writer);
+        Write(keyframe.time, writer);
+        ProtoWriter.EndSubItem(token, writer);
+        List<SerializedParticle> particles = keyframe.value;
+        if (particles != null)
+        {
+            foreach (SerializedParticle particle in particles)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+                token = ProtoWriter.StartSubItem(particle, writer);
+                Write(particle, writer);
+                ProtoWriter.EndSubItem(token, writer);
+            }
+        }
+    }
+
+    private static ParticlesKeyframe Read(ParticlesKeyframe keyframe, ProtoReader reader)
+    {
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+        {
+            if (fieldNumber != 1)
+            {
+                if (fieldNumber != 2)
+                {
+                    reader.SkipField();
+                }
+                else
+                {
+                    // An existing list is appended to; a new one is assigned only when it had to
+                    // be created.
+                    List<SerializedParticle> particles = keyframe.value;
+                    List<SerializedParticle> list = particles;
+                    if (particles == null)
+                    {
+                        particles = new List<SerializedParticle>();
+                    }
+                    int currentField = reader.FieldNumber;
+                    do
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(reader);
+                        // A null target makes the particle reader build each element itself.
+                        particles.Add(Read((SerializedParticle)null, reader));
+                        ProtoReader.EndSubItem(token, reader);
+                    } while (reader.TryReadFieldHeader(currentField));
+                    if (list != particles)
+                    {
+                        keyframe.value = particles;
+                    }
+                }
+            }
+            else
+            {
+                SubItemToken token = ProtoReader.StartSubItem(reader);
+                keyframe.time = Read(keyframe.time, reader);
+                ProtoReader.EndSubItem(token, reader);
+            }
+        }
+        return keyframe;
+    }
+
+    /// <summary>
+    /// The rotation is always written as a sub-message, even when every component is zero.
+    /// </summary>
+    private static void Write(QuaternionKeyframe keyframe, ProtoWriter writer)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+        SubItemToken token = ProtoWriter.StartSubItem(null, writer);
+        Write(keyframe.time, writer);
+        ProtoWriter.EndSubItem(token, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+        token = ProtoWriter.StartSubItem(null, writer);
+        Write(keyframe.value, writer);
+        ProtoWriter.EndSubItem(token, writer);
+    }
+
+    private static QuaternionKeyframe Read(QuaternionKeyframe keyframe, ProtoReader reader)
+    {
+        int fieldNumber;
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
+        {
+            if (fieldNumber != 1)
+            {
+                if (fieldNumber != 2)
+                {
+                    reader.SkipField();
+                }
+                else
+                {
+                    SubItemToken token = ProtoReader.StartSubItem(reader);
+                    keyframe.value = Read(keyframe.value, reader);
+                    ProtoReader.EndSubItem(token, reader);
+                }
+            }
+            else
+            {
+                SubItemToken token = ProtoReader.StartSubItem(reader);
+                keyframe.time = Read(keyframe.time, reader);
+                ProtoReader.EndSubItem(token, reader);
+            }
+        }
+        return keyframe;
+    }
+
     private static void Write(GameObjectTrack track, ProtoWriter writer)
     {
         // Only the exact GameObjectTrack type is accepted, because this writer knows only its
