@@ -271,9 +271,8 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
     }
 
     /// <summary>
-    /// Each particle is its own field 2 entry, in list order. The particle is passed to
-    /// StartSubItem, as the skinned-mesh writer does for blend shapes, so a particle nested inside
-    /// itself is detected.
+    /// Each particle is its own field 2 entry, in list order. The particle itself is passed to
+    /// StartSubItem, as the skinned-mesh writer does for blend shapes.
     /// </summary>
     private static void Write(ParticlesKeyframe keyframe, ProtoWriter writer)
     {

@@ -146,7 +146,7 @@ namespace TordeRel.Replay.TordeRelReplay
     public class SerializedRenderer
     {
         public List<BooleanKeyframe> isEnabledKeyframes;
-        // 65535 means no lightmap. The writer omits it, so a fresh instance must start there.
+        // The writer omits 65535, so a fresh instance starts there for that value to come back.
         public int lightmapIndex = ushort.MaxValue;
         public SerializedVector4 lightmapScaleOffset;
     }

@@ -102,17 +102,23 @@ public class SaveAndLoadTests
         return new Replay { gameObjectTracks = new List<GameObjectTrack> { root, child }, recordingInterval = 0.04f };
     }
 
+    // A header and then its body, each with a length prefix, written to one stream and read back.
+    private (THeader, TBody) SaveAndLoad<THeader, TBody>(THeader header, TBody body)
+    {
+        var stream = new MemoryStream();
+        serializer.SerializeWithLengthPrefix(stream, header, typeof(THeader), PrefixStyle.Base128, 1);
+        serializer.SerializeWithLengthPrefix(stream, body, typeof(TBody), PrefixStyle.Base128, 1);
+        stream.Position = 0;
+        return ((THeader)serializer.DeserializeWithLengthPrefix(stream, null, typeof(THeader), PrefixStyle.Base128, 1),
+            (TBody)serializer.DeserializeWithLengthPrefix(stream, null, typeof(TBody), PrefixStyle.Base128, 1));
+    }
+
     [Fact]
     public void ReplaySavedToAStreamLoadsBackWithItsSharedRootTrack()
     {
         Replay replay = BuildReplay();
-        var stream = new MemoryStream();
-        serializer.SerializeWithLengthPrefix(stream, new ReplayHeader { version = ReplayHeader.Version.Current }, typeof(ReplayHeader), PrefixStyle.Base128, 1);
-        serializer.SerializeWithLengthPrefix(stream, replay, typeof(Replay), PrefixStyle.Base128, 1);
 
-        stream.Position = 0;
-        var header = (ReplayHeader)serializer.DeserializeWithLengthPrefix(stream, null, typeof(ReplayHeader), PrefixStyle.Base128, 1);
-        var loaded = (Replay)serializer.DeserializeWithLengthPrefix(stream, null, typeof(Replay), PrefixStyle.Base128, 1);
+        var (header, loaded) = SaveAndLoad(new ReplayHeader { version = ReplayHeader.Version.Current }, replay);
 
         Assert.Equal(ReplayHeader.Version.Current, header.version);
         Assert.Equal(Json(replay), Json(loaded));
@@ -152,13 +158,8 @@ public class SaveAndLoadTests
             offerwallReceivedCount = new HackerSafeInt { i1 = 10, i2 = 20, checksum = 30 },
             totalOfferwallCoins = new Dictionary<string, HackerSafeInt> { ["wall"] = new HackerSafeInt { i1 = 40, i2 = 50, checksum = 60 }, ["video"] = new HackerSafeInt { i1 = -1 } },
         };
-        var stream = new MemoryStream();
-        serializer.SerializeWithLengthPrefix(stream, new SerializedProfileHeader { version = SerializedProfileHeader.Version.Initial }, typeof(SerializedProfileHeader), PrefixStyle.Base128, 1);
-        serializer.SerializeWithLengthPrefix(stream, profile, typeof(SerializedProfile), PrefixStyle.Base128, 1);
 
-        stream.Position = 0;
-        var header = (SerializedProfileHeader)serializer.DeserializeWithLengthPrefix(stream, null, typeof(SerializedProfileHeader), PrefixStyle.Base128, 1);
-        var loaded = (SerializedProfile)serializer.DeserializeWithLengthPrefix(stream, null, typeof(SerializedProfile), PrefixStyle.Base128, 1);
+        var (header, loaded) = SaveAndLoad(new SerializedProfileHeader { version = SerializedProfileHeader.Version.Initial }, profile);
 
         Assert.Equal(SerializedProfileHeader.Version.Initial, header.version);
         Assert.Equal(Json(profile), Json(loaded));
