@@ -242,29 +242,29 @@ private static SerializedParticleSystem Read(SerializedParticleSystem a, ProtoRe
       }
       // The list is merged, not replaced. If the target already holds a list, the decoded items
       // are appended to it in place. A new list is created only when the property was null.
-      List<ParticlesKeyframe> particlesKeywrames1 = a.particlesKeyframes;
-      List<ParticlesKeyframe> particlesKeywrames2 = particlesKeywrames1;
-      if (particlesKeywrames1 == null)
-        particlesKeywrames1 = new List<ParticlesKeyframe>();
+      List<ParticlesKeyframe> particlesKeyframes1 = a.particlesKeyframes;
+      List<ParticlesKeyframe> particlesKeyframes2 = particlesKeyframes1;
+      if (particlesKeyframes1 == null)
+        particlesKeyframes1 = new List<ParticlesKeyframe>();
       // Packed and unpacked forms are not mixed here. Every element is its own length-delimited
       // record under the same field number.
       int fieldNumber1 = b.FieldNumber;
       do
       {
-        List<ParticlesKeyframe> particlesKeywrames3 = particlesKeywrames1;
+        List<ParticlesKeyframe> particlesKeyframes3 = particlesKeyframes1;
         ParticlesKeyframe particlesKeyframe1 = new ParticlesKeyframe();
         ParticlesKeyframe particlesKeyframe2 = particlesKeyframe1;
         SubItemToken token = ProtoReader.StartSubItem(b);
         ParticlesKeyframe particlesKeyframe3 = BridgeConstructorSerializer.Read(particlesKeyframe2, b);
         ProtoReader.EndSubItem(token, b);
-        particlesKeywrames3.Add(particlesKeyframe3);
+        particlesKeyframes3.Add(particlesKeyframe3);
       }
       while (b.TryReadFieldHeader(fieldNumber1));
       // The property is assigned only when a fresh list was created. An existing list has already
       // been filled in place, so reassigning it would be redundant.
-      List<ParticlesKeyframe> particlesKeywrames5 = particlesKeywrames2 == particlesKeywrames1 ? (List<ParticlesKeyframe>) null : particlesKeywrames1;
-      if (particlesKeywrames5 != null)
-        a.particlesKeyframes = particlesKeywrames5;
+      List<ParticlesKeyframe> particlesKeyframes5 = particlesKeyframes2 == particlesKeyframes1 ? (List<ParticlesKeyframe>) null : particlesKeyframes1;
+      if (particlesKeyframes5 != null)
+        a.particlesKeyframes = particlesKeyframes5;
     }
     else
     {

@@ -163,13 +163,13 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                     }
                 case 11:
                     {
-                        // oldVal is the list being filled and val remembers the original. If the
+                        // list is the one being filled and val remembers the original. If the
                         // object already had a list, items are appended to it rather than
                         // replacing it.
-                        global::System.Collections.Generic.List<global::SerializedBridgeSavegame> oldVal = obj.serializedBridgeSavegames, val = oldVal;
-                        if (oldVal == null)
+                        global::System.Collections.Generic.List<global::SerializedBridgeSavegame> list = obj.serializedBridgeSavegames, val = list;
+                        if (list == null)
                         {
-                            oldVal = new global::System.Collections.Generic.List<global::SerializedBridgeSavegame>();
+                            list = new global::System.Collections.Generic.List<global::SerializedBridgeSavegame>();
                         }
                         // The field number is kept so that consecutive repeats of the same field
                         // are read in one loop; a later, non-adjacent run of field 11 re-enters
@@ -179,28 +179,28 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                         {
                             // Each element is read with a null target, so every entry is either
                             // new or a shared reference resolved from the table.
-                            oldVal.Add((global::SerializedBridgeSavegame)ProtoBuf.BclHelpers.ReadNetObject(null, source, 35, typeof(global::SerializedBridgeSavegame), ProtoBuf.BclHelpers.NetObjectOptions.AsReference | ProtoBuf.BclHelpers.NetObjectOptions.UseConstructor));
+                            list.Add((global::SerializedBridgeSavegame)ProtoBuf.BclHelpers.ReadNetObject(null, source, 35, typeof(global::SerializedBridgeSavegame), ProtoBuf.BclHelpers.NetObjectOptions.AsReference | ProtoBuf.BclHelpers.NetObjectOptions.UseConstructor));
                         } while (source.TryReadFieldHeader(field));
                         // Assign only when a new list was created; an existing list was already
                         // filled in place. An empty stream section never reaches here, so a null
                         // list stays null.
-                        val = val == oldVal ? null : oldVal;
+                        val = val == list ? null : list;
                         if (val != null) obj.serializedBridgeSavegames = val;
                         break;
                     }
                 case 20:
                     {
-                        global::System.Collections.Generic.List<global::SerializedReplaySavegame> oldVal = obj.serializedReplaySavegames, val = oldVal;
-                        if (oldVal == null)
+                        global::System.Collections.Generic.List<global::SerializedReplaySavegame> list = obj.serializedReplaySavegames, val = list;
+                        if (list == null)
                         {
-                            oldVal = new global::System.Collections.Generic.List<global::SerializedReplaySavegame>();
+                            list = new global::System.Collections.Generic.List<global::SerializedReplaySavegame>();
                         }
                         int field = source.FieldNumber;
                         do
                         {
-                            oldVal.Add((global::SerializedReplaySavegame)ProtoBuf.BclHelpers.ReadNetObject(null, source, 40, typeof(global::SerializedReplaySavegame), ProtoBuf.BclHelpers.NetObjectOptions.AsReference | ProtoBuf.BclHelpers.NetObjectOptions.UseConstructor));
+                            list.Add((global::SerializedReplaySavegame)ProtoBuf.BclHelpers.ReadNetObject(null, source, 40, typeof(global::SerializedReplaySavegame), ProtoBuf.BclHelpers.NetObjectOptions.AsReference | ProtoBuf.BclHelpers.NetObjectOptions.UseConstructor));
                         } while (source.TryReadFieldHeader(field));
-                        val = val == oldVal ? null : oldVal;
+                        val = val == list ? null : list;
                         if (val != null) obj.serializedReplaySavegames = val;
                         break;
                     }
@@ -434,10 +434,10 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
             {
                 case 1:
                     {
-                        global::System.Collections.Generic.List<global::SerializedLevelPackage> oldVal = obj.serializedLevelPackages, val = oldVal;
-                        if (oldVal == null)
+                        global::System.Collections.Generic.List<global::SerializedLevelPackage> list = obj.serializedLevelPackages, val = list;
+                        if (list == null)
                         {
-                            oldVal = new global::System.Collections.Generic.List<global::SerializedLevelPackage>();
+                            list = new global::System.Collections.Generic.List<global::SerializedLevelPackage>();
                         }
                         int field = source.FieldNumber;
                         do
@@ -447,18 +447,18 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                             // existing list entry.
                             global::SerializedLevelPackage item = Read((global::SerializedLevelPackage)null, source);
                             ProtoBuf.ProtoReader.EndSubItem(token, source);
-                            oldVal.Add(item);
+                            list.Add(item);
                         } while (source.TryReadFieldHeader(field));
-                        val = val == oldVal ? null : oldVal;
+                        val = val == list ? null : list;
                         if (val != null) obj.serializedLevelPackages = val;
                         break;
                     }
                 case 2:
                     {
-                        global::System.Collections.Generic.List<global::SerializedLevel> oldVal = obj.serializedLevels, val = oldVal;
-                        if (oldVal == null)
+                        global::System.Collections.Generic.List<global::SerializedLevel> list = obj.serializedLevels, val = list;
+                        if (list == null)
                         {
-                            oldVal = new global::System.Collections.Generic.List<global::SerializedLevel>();
+                            list = new global::System.Collections.Generic.List<global::SerializedLevel>();
                         }
                         int field = source.FieldNumber;
                         do
@@ -466,9 +466,9 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
                             global::SerializedLevel item = Read((global::SerializedLevel)null, source);
                             ProtoBuf.ProtoReader.EndSubItem(token, source);
-                            oldVal.Add(item);
+                            list.Add(item);
                         } while (source.TryReadFieldHeader(field));
-                        val = val == oldVal ? null : oldVal;
+                        val = val == list ? null : list;
                         if (val != null) obj.serializedLevels = val;
                         break;
                     }
@@ -516,10 +516,10 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                     }
                 case 9:
                     {
-                        global::System.Collections.Generic.List<global::SerializedTutorialState> oldVal = obj.tutorialStates, val = oldVal;
-                        if (oldVal == null)
+                        global::System.Collections.Generic.List<global::SerializedTutorialState> list = obj.tutorialStates, val = list;
+                        if (list == null)
                         {
-                            oldVal = new global::System.Collections.Generic.List<global::SerializedTutorialState>();
+                            list = new global::System.Collections.Generic.List<global::SerializedTutorialState>();
                         }
                         int field = source.FieldNumber;
                         do
@@ -527,9 +527,9 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
                             global::SerializedTutorialState item = Read((global::SerializedTutorialState)null, source);
                             ProtoBuf.ProtoReader.EndSubItem(token, source);
-                            oldVal.Add(item);
+                            list.Add(item);
                         } while (source.TryReadFieldHeader(field));
-                        val = val == oldVal ? null : oldVal;
+                        val = val == list ? null : list;
                         if (val != null) obj.tutorialStates = val;
                         break;
                     }
@@ -543,10 +543,10 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                     }
                 case 12:
                     {
-                        global::System.Collections.Generic.Dictionary<string, ProtoBuf.UnityDataTypes.HackerSafeInt> oldVal = obj.totalOfferwallCoins, val = oldVal;
-                        if (oldVal == null)
+                        global::System.Collections.Generic.Dictionary<string, ProtoBuf.UnityDataTypes.HackerSafeInt> list = obj.totalOfferwallCoins, val = list;
+                        if (list == null)
                         {
-                            oldVal = new global::System.Collections.Generic.Dictionary<string, ProtoBuf.UnityDataTypes.HackerSafeInt>();
+                            list = new global::System.Collections.Generic.Dictionary<string, ProtoBuf.UnityDataTypes.HackerSafeInt>();
                         }
                         int field = source.FieldNumber;
                         do
@@ -557,9 +557,9 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                             // dictionary already holding that key, fails to load.
                             global::System.Collections.Generic.KeyValuePair<string, ProtoBuf.UnityDataTypes.HackerSafeInt> item = Read(default(global::System.Collections.Generic.KeyValuePair<string, ProtoBuf.UnityDataTypes.HackerSafeInt>), source);
                             ProtoBuf.ProtoReader.EndSubItem(token, source);
-                            ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<string, ProtoBuf.UnityDataTypes.HackerSafeInt>>)oldVal).Add(item);
+                            ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<string, ProtoBuf.UnityDataTypes.HackerSafeInt>>)list).Add(item);
                         } while (source.TryReadFieldHeader(field));
-                        val = val == oldVal ? null : oldVal;
+                        val = val == list ? null : list;
                         if (val != null) obj.totalOfferwallCoins = val;
                         break;
                     }
