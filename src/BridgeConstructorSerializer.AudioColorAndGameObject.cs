@@ -374,7 +374,6 @@ using System.Collections.Generic;
                                     _value4 = BridgeLinkType.DecalPaintable;
                                     break;
                         }
-                        _value4=(BridgeLinkType) _value4;
                         a.bridgeLinkType = _value4;
                         break;
                     case 4:                        

@@ -4,8 +4,6 @@ using ProtoBuf.Meta;
 
 public sealed partial class BridgeConstructorSerializer : TypeModel
 {
-    #region Write methods
-
     private static void Write(SerializedLevel obj, ProtoBuf.ProtoWriter dest)
     {
         // Only the exact type is written; a subclass would lose its extra fields silently, so any
@@ -951,6 +949,4 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
         }
         return new global::System.Collections.Generic.KeyValuePair<string, ProtoBuf.UnityDataTypes.HackerSafeInt>(key, value);
     }
-
-    #endregion
 }

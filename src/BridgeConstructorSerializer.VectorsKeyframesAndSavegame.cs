@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using ProtoBuf.Serializers;
 using ProtoBuf.UnityDataTypes;
 using TordeRel.Replay;
 using TordeRelReplay = TordeRel.Replay.TordeRelReplay;
