@@ -6,13 +6,13 @@ using System.Collections.Generic;
         static void Write(TordeRel.Replay.TordeRelReplay.SerializedAudioSource a, ProtoWriter b) {
             // Only the exact type is accepted. A derived instance throws here because its extra
             // members would not be serialized.
-            if(((object) (a)).GetType() != typeof(TordeRel.Replay.TordeRelReplay.SerializedAudioSource))
-                TypeModel.ThrowUnexpectedSubtype(typeof(TordeRel.Replay.TordeRelReplay.SerializedAudioSource), ((object) (a)).GetType());
+            if(a.GetType() != typeof(TordeRel.Replay.TordeRelReplay.SerializedAudioSource))
+                TypeModel.ThrowUnexpectedSubtype(typeof(TordeRel.Replay.TordeRelReplay.SerializedAudioSource), a.GetType());
             {
-                string f = (string) a.audioItem;
+                string f = a.audioItem;
                 // A null string writes no field, so the reader keeps the object's own initial
                 // value for audioItem.
-                if ((object) f != null) {
+                if (f != null) {
                     ProtoWriter.WriteFieldHeader (1, WireType.String, b);
                     ProtoWriter.WriteString (f, b);
                 }
@@ -23,7 +23,7 @@ using System.Collections.Generic;
                 if (f != null) {
                     List<TordeRel.Replay.TordeRelReplay.FloatKeyframe>.Enumerator e = f.GetEnumerator();
                     while (e.MoveNext ()) {
-                        TordeRel.Replay.TordeRelReplay.FloatKeyframe g = (TordeRel.Replay.TordeRelReplay.FloatKeyframe) e.Current;
+                        TordeRel.Replay.TordeRelReplay.FloatKeyframe g = e.Current;
                         {
                                 // Each keyframe is its own length-delimited field 2 entry, not a
                                 // packed array. The order of the list is the order on the wire.
@@ -40,7 +40,7 @@ using System.Collections.Generic;
                 if (f != null) {
                     List<TordeRel.Replay.TordeRelReplay.FloatKeyframe>.Enumerator e = f.GetEnumerator();
                     while (e.MoveNext ()) {
-                        TordeRel.Replay.TordeRelReplay.FloatKeyframe g = (TordeRel.Replay.TordeRelReplay.FloatKeyframe) e.Current;
+                        TordeRel.Replay.TordeRelReplay.FloatKeyframe g = e.Current;
                         {
                                 ProtoWriter.WriteFieldHeader (3, WireType.String, b); 
                                 SubItemToken token = ProtoWriter.StartSubItem (null, b);
@@ -51,7 +51,7 @@ using System.Collections.Generic;
                 }
 
             }{
-                bool f = (bool) a.isLooping;
+                bool f = a.isLooping;
                 // false is never written because it is the wire default. A reader that receives no
                 // field 4 leaves isLooping at whatever the constructor set.
                 if (f != false) {
@@ -120,7 +120,7 @@ using System.Collections.Generic;
                                 SubItemToken token = ProtoReader.StartSubItem (b);
                                 TordeRel.Replay.TordeRelReplay.FloatKeyframe f = Read (e, b);
                                 ProtoReader.EndSubItem (token, b);
-                                c.Add((TordeRel.Replay.TordeRelReplay.FloatKeyframe) f);
+                                c.Add(f);
                             } while(b.TryReadFieldHeader(num));
                         // f1 is set only when the list was created here. If the object already had
                         // a list, items were appended to it in place and the property is not
@@ -151,7 +151,7 @@ using System.Collections.Generic;
                                 SubItemToken token = ProtoReader.StartSubItem (b);
                                 TordeRel.Replay.TordeRelReplay.FloatKeyframe f = Read (e, b);
                                 ProtoReader.EndSubItem (token, b);
-                                c.Add((TordeRel.Replay.TordeRelReplay.FloatKeyframe) f);
+                                c.Add(f);
                             } while(b.TryReadFieldHeader(num2));
                         f3 = f3!=f4?f4:null;
                         if(f3!=null) {
@@ -183,14 +183,14 @@ using System.Collections.Generic;
         /// Same exact-type rule as the other writers. BlendShape carries only its weight keyframes.
         /// </summary>
         static void Write(TordeRel.Replay.TordeRelReplay.SerializedBlendShape a, ProtoWriter b) {
-            if(((object) (a)).GetType() != typeof(TordeRel.Replay.TordeRelReplay.SerializedBlendShape))
-                TypeModel.ThrowUnexpectedSubtype(typeof(TordeRel.Replay.TordeRelReplay.SerializedBlendShape), ((object) (a)).GetType());
+            if(a.GetType() != typeof(TordeRel.Replay.TordeRelReplay.SerializedBlendShape))
+                TypeModel.ThrowUnexpectedSubtype(typeof(TordeRel.Replay.TordeRelReplay.SerializedBlendShape), a.GetType());
             {
                 List<TordeRel.Replay.TordeRelReplay.FloatKeyframe> f = a.weightKeyframes;
                 if (f != null) {
                     List<TordeRel.Replay.TordeRelReplay.FloatKeyframe>.Enumerator e = f.GetEnumerator();
                     while (e.MoveNext ()) {
-                        TordeRel.Replay.TordeRelReplay.FloatKeyframe g = (TordeRel.Replay.TordeRelReplay.FloatKeyframe) e.Current;
+                        TordeRel.Replay.TordeRelReplay.FloatKeyframe g = e.Current;
                         {
                                 ProtoWriter.WriteFieldHeader (1, WireType.String, b); 
                                 SubItemToken token = ProtoWriter.StartSubItem (null, b);
@@ -233,7 +233,7 @@ using System.Collections.Generic;
                                 SubItemToken token = ProtoReader.StartSubItem (b);
                                 TordeRel.Replay.TordeRelReplay.FloatKeyframe f = Read (e, b);
                                 ProtoReader.EndSubItem (token, b);
-                                c.Add((TordeRel.Replay.TordeRelReplay.FloatKeyframe) f);
+                                c.Add(f);
                             } while(b.TryReadFieldHeader(num));
                         // Same merge rule as for the audio keyframes. An existing weightKeyframes
                         // list is appended to in place.
@@ -256,22 +256,22 @@ using System.Collections.Generic;
         /// each case handles its field independently.
         /// </summary>
         static void Write(TordeRel.Replay.TordeRelReplay.SerializedBridgeLinkColor a, ProtoWriter b) {
-            if(((object) (a)).GetType() != typeof(TordeRel.Replay.TordeRelReplay.SerializedBridgeLinkColor))
-                TypeModel.ThrowUnexpectedSubtype(typeof(TordeRel.Replay.TordeRelReplay.SerializedBridgeLinkColor), ((object) (a)).GetType());
+            if(a.GetType() != typeof(TordeRel.Replay.TordeRelReplay.SerializedBridgeLinkColor))
+                TypeModel.ThrowUnexpectedSubtype(typeof(TordeRel.Replay.TordeRelReplay.SerializedBridgeLinkColor), a.GetType());
             {
-                bool f = (bool) a.isBatchable;
+                bool f = a.isBatchable;
                 if (f != false) {
                     ProtoWriter.WriteFieldHeader (1, WireType.Variant, b);
                     ProtoWriter.WriteBoolean (f, b);
                 }
             }{
-                bool f = (bool) a.isTrack;
+                bool f = a.isTrack;
                 if (f != false) {
                     ProtoWriter.WriteFieldHeader (2, WireType.Variant, b);
                     ProtoWriter.WriteBoolean (f, b);
                 }
             }{
-                BridgeLinkType f = (BridgeLinkType) a.bridgeLinkType;
+                BridgeLinkType f = a.bridgeLinkType;
                 // The zero member is omitted like any default. Every other member must appear in
                 // the switch below, or writing throws.
                 if (f != BridgeLinkType.NoMechanicalSignificance) {
@@ -285,16 +285,16 @@ using System.Collections.Generic;
                         case BridgeLinkType.NoMechanicalSignificance:
                             // Unreachable, because zero is filtered above. Kept so the mapping
                             // lists all members.
-                            ProtoWriter.WriteInt32 ((int) 0, b);
+                            ProtoWriter.WriteInt32 (0, b);
                             break;
                         case BridgeLinkType.GrapplingHookable:
-                            ProtoWriter.WriteInt32 ((int) 1, b);
+                            ProtoWriter.WriteInt32 (1, b);
                             break;
                         case BridgeLinkType.NonGrapplingHookable:
-                            ProtoWriter.WriteInt32 ((int) 2, b);
+                            ProtoWriter.WriteInt32 (2, b);
                             break;
                         case BridgeLinkType.DecalPaintable:
-                            ProtoWriter.WriteInt32 ((int) 3, b);
+                            ProtoWriter.WriteInt32 (3, b);
                             break;
                     }
                 }
@@ -303,7 +303,7 @@ using System.Collections.Generic;
                 if (f != null) {
                     List<TordeRel.Replay.TordeRelReplay.ColorKeyframe>.Enumerator e = f.GetEnumerator();
                     while (e.MoveNext ()) {
-                        TordeRel.Replay.TordeRelReplay.ColorKeyframe g = (TordeRel.Replay.TordeRelReplay.ColorKeyframe) e.Current;
+                        TordeRel.Replay.TordeRelReplay.ColorKeyframe g = e.Current;
                         {
                                 ProtoWriter.WriteFieldHeader (4, WireType.String, b); 
                                 SubItemToken token = ProtoWriter.StartSubItem (null, b);
@@ -353,7 +353,7 @@ using System.Collections.Generic;
                         }
                         // Wire numbers 0 to 3 map one-to-one to the members. Renumbering either
                         // side breaks existing recordings.
-                        _property = (int) b.ReadInt32();
+                        _property = b.ReadInt32();
                         BridgeLinkType _value4 = default(BridgeLinkType);
                         switch (_property) {
                             default:
@@ -396,7 +396,7 @@ using System.Collections.Generic;
                                 SubItemToken token = ProtoReader.StartSubItem (b);
                                 TordeRel.Replay.TordeRelReplay.ColorKeyframe f = Read (e, b);
                                 ProtoReader.EndSubItem (token, b);
-                                c.Add((TordeRel.Replay.TordeRelReplay.ColorKeyframe) f);
+                                c.Add(f);
                             } while(b.TryReadFieldHeader(num));
                         // Same merge rule: existing colorKeyframes are extended, and a missing
                         // list is replaced by the one built here.
@@ -420,30 +420,30 @@ using System.Collections.Generic;
         /// </summary>
         static void Write(TordeRel.Replay.TordeRelReplay.SerializedColor a, ProtoWriter b) {
             {
-                float c1 = (float) a.r;
-                // The comparison runs in double, so both 0.0 and -0.0 are skipped and read back as
+                float c1 = a.r;
+                // Both 0.0 and -0.0 are equal to zero, so both are skipped and read back as
                 // 0. NaN is not equal to zero and is written.
-                if ((double) c1 != 0.0) {
+                if (c1 != 0f) {
                     // Fixed32 stores each channel as 4 raw bytes. For example, r = 1.0 always
                     // costs 5 bytes including the header.
                     ProtoWriter.WriteFieldHeader (1, WireType.Fixed32, b);
                     ProtoWriter.WriteSingle (c1, b);
                 }
             }{
-                float c1 = (float) a.g;
-                if ((double) c1 != 0.0) {
+                float c1 = a.g;
+                if (c1 != 0f) {
                     ProtoWriter.WriteFieldHeader (2, WireType.Fixed32, b);
                     ProtoWriter.WriteSingle (c1, b);
                 }
             }{
-                float c1 = (float) a.b;
-                if ((double) c1 != 0.0) {
+                float c1 = a.b;
+                if (c1 != 0f) {
                     ProtoWriter.WriteFieldHeader (3, WireType.Fixed32, b);
                     ProtoWriter.WriteSingle (c1, b);
                 }
             }{
-                float c1 = (float) a.a;
-                if ((double) c1 != 0.0) {
+                float c1 = a.a;
+                if (c1 != 0f) {
                     ProtoWriter.WriteFieldHeader (4, WireType.Fixed32, b);
                     ProtoWriter.WriteSingle (c1, b);
                 }
@@ -484,7 +484,7 @@ using System.Collections.Generic;
         static void Write(TordeRel.Replay.TordeRelReplay.SerializedColor32 a, ProtoWriter b) {
             {
                 // Zero channels are omitted. Fully transparent black writes an empty message.
-                byte c1 = (byte) a.r;
+                byte c1 = a.r;
                 if (c1 != 0) {
                     ProtoWriter.WriteFieldHeader (1, WireType.Variant, b);
                     // Each byte is written as a varint. Values 0 to 127 take one byte, and 128 to
@@ -492,19 +492,19 @@ using System.Collections.Generic;
                     ProtoWriter.WriteByte (c1, b);
                 }
             }{
-                byte c1 = (byte) a.g;
+                byte c1 = a.g;
                 if (c1 != 0) {
                     ProtoWriter.WriteFieldHeader (2, WireType.Variant, b);
                     ProtoWriter.WriteByte (c1, b);
                 }
             }{
-                byte c1 = (byte) a.b;
+                byte c1 = a.b;
                 if (c1 != 0) {
                     ProtoWriter.WriteFieldHeader (3, WireType.Variant, b);
                     ProtoWriter.WriteByte (c1, b);
                 }
             }{
-                byte c1 = (byte) a.a;
+                byte c1 = a.a;
                 if (c1 != 0) {
                     ProtoWriter.WriteFieldHeader (4, WireType.Variant, b);
                     ProtoWriter.WriteByte (c1, b);
@@ -544,15 +544,15 @@ using System.Collections.Generic;
         /// order irrelevant.
         /// </summary>
         static void Write(TordeRel.Replay.TordeRelReplay.SerializedGameObject a, ProtoWriter b) {
-            if(((object) (a)).GetType() != typeof(TordeRel.Replay.TordeRelReplay.SerializedGameObject))
-                TypeModel.ThrowUnexpectedSubtype(typeof(TordeRel.Replay.TordeRelReplay.SerializedGameObject), ((object) (a)).GetType());
+            if(a.GetType() != typeof(TordeRel.Replay.TordeRelReplay.SerializedGameObject))
+                TypeModel.ThrowUnexpectedSubtype(typeof(TordeRel.Replay.TordeRelReplay.SerializedGameObject), a.GetType());
             {
                 // Each active-state keyframe is a separate field 1 entry in list order.
                 List<TordeRel.Replay.TordeRelReplay.BooleanKeyframe> f = a.isActiveKeyframes;
                 if (f != null) {
                     List<TordeRel.Replay.TordeRelReplay.BooleanKeyframe>.Enumerator e = f.GetEnumerator();
                     while (e.MoveNext ()) {
-                        TordeRel.Replay.TordeRelReplay.BooleanKeyframe g = (TordeRel.Replay.TordeRelReplay.BooleanKeyframe) e.Current;
+                        TordeRel.Replay.TordeRelReplay.BooleanKeyframe g = e.Current;
                         {
                                 ProtoWriter.WriteFieldHeader (1, WireType.String, b); 
                                 SubItemToken token = ProtoWriter.StartSubItem (null, b);
@@ -563,8 +563,8 @@ using System.Collections.Generic;
                 }
 
             }{
-                string f = (string) a.name;
-                if ((object) f != null) {
+                string f = a.name;
+                if (f != null) {
                     ProtoWriter.WriteFieldHeader (2, WireType.String, b);
                     ProtoWriter.WriteString (f, b);
                 }
@@ -601,7 +601,7 @@ using System.Collections.Generic;
                                 SubItemToken token = ProtoReader.StartSubItem (b);
                                 TordeRel.Replay.TordeRelReplay.BooleanKeyframe f = Read (e, b);
                                 ProtoReader.EndSubItem (token, b);
-                                c.Add((TordeRel.Replay.TordeRelReplay.BooleanKeyframe) f);
+                                c.Add(f);
                             } while(b.TryReadFieldHeader(num));
                         // Existing isActiveKeyframes are appended to, not replaced. A missing list
                         // is replaced by the new one.
@@ -636,8 +636,8 @@ using System.Collections.Generic;
         /// messages that are written unconditionally.
         /// </summary>
         static void Write(TordeRel.Replay.TordeRelReplay.SerializedParticle a, ProtoWriter b) {
-            if(((object) (a)).GetType() != typeof(TordeRel.Replay.TordeRelReplay.SerializedParticle))
-                TypeModel.ThrowUnexpectedSubtype(typeof(TordeRel.Replay.TordeRelReplay.SerializedParticle), ((object) (a)).GetType());
+            if(a.GetType() != typeof(TordeRel.Replay.TordeRelReplay.SerializedParticle))
+                TypeModel.ThrowUnexpectedSubtype(typeof(TordeRel.Replay.TordeRelReplay.SerializedParticle), a.GetType());
             {
                 // position is always written, even when it holds default values, because no
                 // default check is made for sub-messages. Each particle therefore always carries
@@ -688,7 +688,7 @@ using System.Collections.Generic;
             }{
                 // A seed of 0 is not written, so a reader sees 0 for both an absent and a zero
                 // seed.
-                uint f = (uint) a.randomSeed;
+                uint f = a.randomSeed;
                 if (f != 0) {
                     ProtoWriter.WriteFieldHeader (8, WireType.Variant, b);
                     // An unsigned varint takes 1 to 5 bytes. For example, 300 is encoded in two

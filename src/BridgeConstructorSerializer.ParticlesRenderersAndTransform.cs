@@ -32,10 +32,10 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
       // The instance is created lazily, on the first field of any number. NoteObject must run
       // before any member is read, so that reference tracking inside the reader sees this object
       // first.
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedParticle instance = new SerializedParticle();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       SerializedVector3 serializedVector3_1 = a.position;
@@ -47,10 +47,10 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
     }
     else if (fieldNumber == 2)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedParticle instance = new SerializedParticle();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       Float16 float16_1 = a.rotation;
@@ -62,10 +62,10 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
     }
     else if (fieldNumber == 3)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedParticle instance = new SerializedParticle();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       Float16 float16_1 = a.size;
@@ -77,10 +77,10 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
     }
     else if (fieldNumber == 4)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedParticle instance = new SerializedParticle();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       Float16 float16_1 = a.startLifetime;
@@ -92,10 +92,10 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
     }
     else if (fieldNumber == 5)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedParticle instance = new SerializedParticle();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       Float16 float16_1 = a.lifetime;
@@ -107,10 +107,10 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
     }
     else if (fieldNumber == 6)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedParticle instance = new SerializedParticle();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       SerializedColor32 serializedColor32_1 = a.color;
@@ -122,10 +122,10 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
     }
     else if (fieldNumber == 7)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedParticle instance = new SerializedParticle();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       SerializedVector3 serializedVector3_1 = a.axisOfRotation;
@@ -137,10 +137,10 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
     }
     else if (fieldNumber == 8)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedParticle instance = new SerializedParticle();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       // The random seed is a plain varint, unlike the other members, which are nested messages.
@@ -149,10 +149,10 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
     }
     else if (fieldNumber == 9)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedParticle instance = new SerializedParticle();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       SerializedVector3 serializedVector3_1 = a.velocity;
@@ -164,10 +164,10 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
     }
     else if (fieldNumber == 10)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedParticle instance = new SerializedParticle();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       Float16 float16_1 = a.angularVelocity;
@@ -179,10 +179,10 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
     }
     else
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedParticle instance = new SerializedParticle();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       // Unknown fields still force an instance to exist, so a message with only unknown fields
@@ -192,10 +192,10 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
   }
   // A zero-length message has no headers at all. This still returns a new, noted instance, so
   // callers never get null back.
-  if ((object) a == null)
+  if (a == null)
   {
     SerializedParticle instance = new SerializedParticle();
-    ProtoReader.NoteObject((object) instance, b);
+    ProtoReader.NoteObject(instance, b);
     a = instance;
   }
   return a;
@@ -210,8 +210,8 @@ private static void Write(SerializedParticleSystem a, ProtoWriter b)
 {
   // Only the exact type is accepted. A subclass would need its own schema entry, otherwise its
   // extra members would be lost.
-  if ((object) ((object) a).GetType() != (object)typeof (SerializedParticleSystem))
-    TypeModel.ThrowUnexpectedSubtype(typeof (SerializedParticleSystem), ((object) a).GetType());
+  if (a.GetType() != typeof(SerializedParticleSystem))
+    TypeModel.ThrowUnexpectedSubtype(typeof(SerializedParticleSystem), a.GetType());
   List<ParticlesKeyframe> particlesKeyframes = a.particlesKeyframes;
   if (particlesKeyframes == null)
     return;
@@ -221,7 +221,7 @@ private static void Write(SerializedParticleSystem a, ProtoWriter b)
     ProtoWriter.WriteFieldHeader(1, WireType.String, b);
     // Passing null instead of the item skips the writer's recursion tracking for this keyframe.
     // That is acceptable only while keyframes cannot contain their owner.
-    SubItemToken token = ProtoWriter.StartSubItem((object) null, b);
+    SubItemToken token = ProtoWriter.StartSubItem(null, b);
     BridgeConstructorSerializer.Write(particlesKeyframe, b);
     ProtoWriter.EndSubItem(token, b);
   }
@@ -234,10 +234,10 @@ private static SerializedParticleSystem Read(SerializedParticleSystem a, ProtoRe
   {
     if (fieldNumber == 1)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedParticleSystem instance = new SerializedParticleSystem();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       // The list is merged, not replaced. If the target already holds a list, the decoded items
@@ -262,25 +262,25 @@ private static SerializedParticleSystem Read(SerializedParticleSystem a, ProtoRe
       while (b.TryReadFieldHeader(fieldNumber1));
       // The property is assigned only when a fresh list was created. An existing list has already
       // been filled in place, so reassigning it would be redundant.
-      List<ParticlesKeyframe> particlesKeyframes5 = particlesKeyframes2 == particlesKeyframes1 ? (List<ParticlesKeyframe>) null : particlesKeyframes1;
+      List<ParticlesKeyframe> particlesKeyframes5 = particlesKeyframes2 == particlesKeyframes1 ? null : particlesKeyframes1;
       if (particlesKeyframes5 != null)
         a.particlesKeyframes = particlesKeyframes5;
     }
     else
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedParticleSystem instance = new SerializedParticleSystem();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       b.SkipField();
     }
   }
-  if ((object) a == null)
+  if (a == null)
   {
     SerializedParticleSystem instance = new SerializedParticleSystem();
-    ProtoReader.NoteObject((object) instance, b);
+    ProtoReader.NoteObject(instance, b);
     a = instance;
   }
   return a;
@@ -293,19 +293,19 @@ private static SerializedParticleSystem Read(SerializedParticleSystem a, ProtoRe
 private static void Write(SerializedQuaternion a, ProtoWriter b)
 {
   short x = a.x;
-  if ((int) x != 0)
+  if (x != 0)
   {
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
     ProtoWriter.WriteInt16(x, b);
   }
   short y = a.y;
-  if ((int) y != 0)
+  if (y != 0)
   {
     ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
     ProtoWriter.WriteInt16(y, b);
   }
   short z = a.z;
-  if ((int) z != 0)
+  if (z != 0)
   {
     ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
     ProtoWriter.WriteInt16(z, b);
@@ -313,7 +313,7 @@ private static void Write(SerializedQuaternion a, ProtoWriter b)
   short w = a.w;
   // The early return is the same zero skip as above, written as a guard because w is the last
   // field.
-  if ((int) w == 0)
+  if (w == 0)
     return;
   ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
   ProtoWriter.WriteInt16(w, b);
@@ -362,15 +362,15 @@ private static SerializedQuaternion Read(SerializedQuaternion a, ProtoReader b)
 /// </summary>
 private static void Write(SerializedRenderer a, ProtoWriter b)
 {
-  if ((object) ((object) a).GetType() != (object)typeof (SerializedRenderer))
-    TypeModel.ThrowUnexpectedSubtype(typeof (SerializedRenderer), ((object) a).GetType());
+  if (a.GetType() != typeof(SerializedRenderer))
+    TypeModel.ThrowUnexpectedSubtype(typeof(SerializedRenderer), a.GetType());
   List<BooleanKeyframe> isEnabledKeyframes = a.isEnabledKeyframes;
   if (isEnabledKeyframes != null)
   {
     foreach (BooleanKeyframe booleanKeyframe in isEnabledKeyframes)
     {
       ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-      SubItemToken token = ProtoWriter.StartSubItem((object) null, b);
+      SubItemToken token = ProtoWriter.StartSubItem(null, b);
       BridgeConstructorSerializer.Write(booleanKeyframe, b);
       ProtoWriter.EndSubItem(token, b);
     }
@@ -378,7 +378,7 @@ private static void Write(SerializedRenderer a, ProtoWriter b)
   int lightmapIndex = a.lightmapIndex;
   // 65535 (ushort.MaxValue) is treated as the default and omitted, while 0 is written. A reader
   // only gets 65535 back if its fresh instance starts with that value.
-  if (lightmapIndex != (int) ushort.MaxValue)
+  if (lightmapIndex != ushort.MaxValue)
   {
     ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
     ProtoWriter.WriteInt32(lightmapIndex, b);
@@ -387,7 +387,7 @@ private static void Write(SerializedRenderer a, ProtoWriter b)
   // therefore always sees field 3 for renderers written here.
   SerializedVector4 lightmapScaleOffset = a.lightmapScaleOffset;
   ProtoWriter.WriteFieldHeader(3, WireType.String, b);
-  SubItemToken token1 = ProtoWriter.StartSubItem((object) null, b);
+  SubItemToken token1 = ProtoWriter.StartSubItem(null, b);
   BridgeConstructorSerializer.Write(lightmapScaleOffset, b);
   ProtoWriter.EndSubItem(token1, b);
 }
@@ -403,10 +403,10 @@ private static SerializedRenderer Read(SerializedRenderer a, ProtoReader b)
   {
     if (fieldNumber == 1)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedRenderer instance = new SerializedRenderer();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       List<BooleanKeyframe> booleanKeyframes1 = a.isEnabledKeyframes;
@@ -425,16 +425,16 @@ private static SerializedRenderer Read(SerializedRenderer a, ProtoReader b)
         booleanKeyframes3.Add(booleanKeyframe3);
       }
       while (b.TryReadFieldHeader(fieldNumber1));
-      List<BooleanKeyframe> booleanKeyframes5 = booleanKeyframes2 == booleanKeyframes1 ? (List<BooleanKeyframe>) null : booleanKeyframes1;
+      List<BooleanKeyframe> booleanKeyframes5 = booleanKeyframes2 == booleanKeyframes1 ? null : booleanKeyframes1;
       if (booleanKeyframes5 != null)
         a.isEnabledKeyframes = booleanKeyframes5;
     }
     else if (fieldNumber == 2)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedRenderer instance = new SerializedRenderer();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       int num = b.ReadInt32();
@@ -442,10 +442,10 @@ private static SerializedRenderer Read(SerializedRenderer a, ProtoReader b)
     }
     else if (fieldNumber == 3)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedRenderer instance = new SerializedRenderer();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       // The existing scale-offset is passed in, so any component left out of the nested message
@@ -459,19 +459,19 @@ private static SerializedRenderer Read(SerializedRenderer a, ProtoReader b)
     }
     else
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedRenderer instance = new SerializedRenderer();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       b.SkipField();
     }
   }
-  if ((object) a == null)
+  if (a == null)
   {
     SerializedRenderer instance = new SerializedRenderer();
-    ProtoReader.NoteObject((object) instance, b);
+    ProtoReader.NoteObject(instance, b);
     a = instance;
   }
   return a;
@@ -479,8 +479,8 @@ private static SerializedRenderer Read(SerializedRenderer a, ProtoReader b)
 
 private static void Write(SerializedSkinnedMeshRenderer a, ProtoWriter b)
 {
-  if ((object) ((object) a).GetType() != (object)typeof (SerializedSkinnedMeshRenderer))
-    TypeModel.ThrowUnexpectedSubtype(typeof (SerializedSkinnedMeshRenderer), ((object) a).GetType());
+  if (a.GetType() != typeof(SerializedSkinnedMeshRenderer))
+    TypeModel.ThrowUnexpectedSubtype(typeof(SerializedSkinnedMeshRenderer), a.GetType());
   List<SerializedBlendShape> blendShapes = a.blendShapes;
   if (blendShapes == null)
     return;
@@ -490,7 +490,7 @@ private static void Write(SerializedSkinnedMeshRenderer a, ProtoWriter b)
     ProtoWriter.WriteFieldHeader(1, WireType.String, b);
     // Unlike the other list writers, the blend shape itself is passed to StartSubItem. This lets
     // the writer track it and detect a shape that ends up nested inside itself.
-    SubItemToken token = ProtoWriter.StartSubItem((object) serializedBlendShape, b);
+    SubItemToken token = ProtoWriter.StartSubItem(serializedBlendShape, b);
     BridgeConstructorSerializer.Write(serializedBlendShape, b);
     ProtoWriter.EndSubItem(token, b);
   }
@@ -503,10 +503,10 @@ private static SerializedSkinnedMeshRenderer Read(SerializedSkinnedMeshRenderer 
   {
     if (fieldNumber == 1)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedSkinnedMeshRenderer instance = new SerializedSkinnedMeshRenderer();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       List<SerializedBlendShape> serializedBlendShapes1 = a.blendShapes;
@@ -525,25 +525,25 @@ private static SerializedSkinnedMeshRenderer Read(SerializedSkinnedMeshRenderer 
         serializedBlendShapes3.Add(serializedBlendShape);
       }
       while (b.TryReadFieldHeader(fieldNumber1));
-      List<SerializedBlendShape> serializedBlendShapes5 = serializedBlendShapes2 == serializedBlendShapes1 ? (List<SerializedBlendShape>) null : serializedBlendShapes1;
+      List<SerializedBlendShape> serializedBlendShapes5 = serializedBlendShapes2 == serializedBlendShapes1 ? null : serializedBlendShapes1;
       if (serializedBlendShapes5 != null)
         a.blendShapes = serializedBlendShapes5;
     }
     else
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedSkinnedMeshRenderer instance = new SerializedSkinnedMeshRenderer();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       b.SkipField();
     }
   }
-  if ((object) a == null)
+  if (a == null)
   {
     SerializedSkinnedMeshRenderer instance = new SerializedSkinnedMeshRenderer();
-    ProtoReader.NoteObject((object) instance, b);
+    ProtoReader.NoteObject(instance, b);
     a = instance;
   }
   return a;
@@ -555,15 +555,15 @@ private static SerializedSkinnedMeshRenderer Read(SerializedSkinnedMeshRenderer 
 /// </summary>
 private static void Write(SerializedTransform a, ProtoWriter b)
 {
-  if ((object) ((object) a).GetType() != (object)typeof (SerializedTransform))
-    TypeModel.ThrowUnexpectedSubtype(typeof (SerializedTransform), ((object) a).GetType());
+  if (a.GetType() != typeof(SerializedTransform))
+    TypeModel.ThrowUnexpectedSubtype(typeof(SerializedTransform), a.GetType());
   List<StuntsPositionKeyframe> positionKeyframes = a.positionKeyframes;
   if (positionKeyframes != null)
   {
     foreach (StuntsPositionKeyframe positionKeyframe in positionKeyframes)
     {
       ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-      SubItemToken token = ProtoWriter.StartSubItem((object) null, b);
+      SubItemToken token = ProtoWriter.StartSubItem(null, b);
       BridgeConstructorSerializer.Write(positionKeyframe, b);
       ProtoWriter.EndSubItem(token, b);
     }
@@ -574,7 +574,7 @@ private static void Write(SerializedTransform a, ProtoWriter b)
     foreach (QuaternionKeyframe quaternionKeyframe in rotationKeyframes)
     {
       ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-      SubItemToken token = ProtoWriter.StartSubItem((object) null, b);
+      SubItemToken token = ProtoWriter.StartSubItem(null, b);
       BridgeConstructorSerializer.Write(quaternionKeyframe, b);
       ProtoWriter.EndSubItem(token, b);
     }
@@ -588,7 +588,7 @@ private static void Write(SerializedTransform a, ProtoWriter b)
   foreach (Vector3Keyframe vector3Keyframe in scaleKeyframes)
   {
     ProtoWriter.WriteFieldHeader(3, WireType.String, b);
-    SubItemToken token = ProtoWriter.StartSubItem((object) null, b);
+    SubItemToken token = ProtoWriter.StartSubItem(null, b);
     BridgeConstructorSerializer.Write(vector3Keyframe, b);
     ProtoWriter.EndSubItem(token, b);
   }
@@ -605,10 +605,10 @@ private static SerializedTransform Read(SerializedTransform a, ProtoReader b)
   {
     if (fieldNumber == 1)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedTransform instance = new SerializedTransform();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       List<StuntsPositionKeyframe> positionKeyframes1 = a.positionKeyframes;
@@ -627,16 +627,16 @@ private static SerializedTransform Read(SerializedTransform a, ProtoReader b)
         positionKeyframes3.Add(positionKeyframe3);
       }
       while (b.TryReadFieldHeader(fieldNumber1));
-      List<StuntsPositionKeyframe> positionKeyframes5 = positionKeyframes2 == positionKeyframes1 ? (List<StuntsPositionKeyframe>) null : positionKeyframes1;
+      List<StuntsPositionKeyframe> positionKeyframes5 = positionKeyframes2 == positionKeyframes1 ? null : positionKeyframes1;
       if (positionKeyframes5 != null)
         a.positionKeyframes = positionKeyframes5;
     }
     else if (fieldNumber == 2)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedTransform instance = new SerializedTransform();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       List<QuaternionKeyframe> quaternionKeyframes1 = a.rotationKeyframes;
@@ -655,16 +655,16 @@ private static SerializedTransform Read(SerializedTransform a, ProtoReader b)
         quaternionKeyframes3.Add(quaternionKeyframe3);
       }
       while (b.TryReadFieldHeader(fieldNumber1));
-      List<QuaternionKeyframe> quaternionKeyframes5 = quaternionKeyframes2 == quaternionKeyframes1 ? (List<QuaternionKeyframe>) null : quaternionKeyframes1;
+      List<QuaternionKeyframe> quaternionKeyframes5 = quaternionKeyframes2 == quaternionKeyframes1 ? null : quaternionKeyframes1;
       if (quaternionKeyframes5 != null)
         a.rotationKeyframes = quaternionKeyframes5;
     }
     else if (fieldNumber == 3)
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedTransform instance = new SerializedTransform();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       List<Vector3Keyframe> vector3Keyframes1 = a.scaleKeyframes;
@@ -683,25 +683,25 @@ private static SerializedTransform Read(SerializedTransform a, ProtoReader b)
         vector3Keyframes3.Add(vector3Keyframe3);
       }
       while (b.TryReadFieldHeader(fieldNumber1));
-      List<Vector3Keyframe> vector3Keyframes5 = vector3Keyframes2 == vector3Keyframes1 ? (List<Vector3Keyframe>) null : vector3Keyframes1;
+      List<Vector3Keyframe> vector3Keyframes5 = vector3Keyframes2 == vector3Keyframes1 ? null : vector3Keyframes1;
       if (vector3Keyframes5 != null)
         a.scaleKeyframes = vector3Keyframes5;
     }
     else
     {
-      if ((object) a == null)
+      if (a == null)
       {
         SerializedTransform instance = new SerializedTransform();
-        ProtoReader.NoteObject((object) instance, b);
+        ProtoReader.NoteObject(instance, b);
         a = instance;
       }
       b.SkipField();
     }
   }
-  if ((object) a == null)
+  if (a == null)
   {
     SerializedTransform instance = new SerializedTransform();
-    ProtoReader.NoteObject((object) instance, b);
+    ProtoReader.NoteObject(instance, b);
     a = instance;
   }
   return a;
@@ -713,8 +713,8 @@ private static SerializedTransform Read(SerializedTransform a, ProtoReader b)
 /// </summary>
 private static void Write(SerializedUiText a, ProtoWriter b)
 {
-  if ((object) ((object) a).GetType() != (object)typeof (SerializedUiText))
-    TypeModel.ThrowUnexpectedSubtype(typeof (SerializedUiText), ((object) a).GetType());
+  if (a.GetType() != typeof(SerializedUiText))
+    TypeModel.ThrowUnexpectedSubtype(typeof(SerializedUiText), a.GetType());
   List<StringKeyframe> textKeyframes = a.textKeyframes;
   if (textKeyframes == null)
     return;
@@ -722,7 +722,7 @@ private static void Write(SerializedUiText a, ProtoWriter b)
   foreach (StringKeyframe stringKeyframe in textKeyframes)
   {
     ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-    SubItemToken token = ProtoWriter.StartSubItem((object) null, b);
+    SubItemToken token = ProtoWriter.StartSubItem(null, b);
     BridgeConstructorSerializer.Write(stringKeyframe, b);
     ProtoWriter.EndSubItem(token, b);
   }

@@ -8,7 +8,7 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
     {
         // Only the exact type is written; a subclass would lose its extra fields silently, so any
         // subtype is rejected here instead.
-        if (((object)obj).GetType() != typeof(SerializedLevel)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SerializedLevel), ((object)obj).GetType());
+        if (obj.GetType() != typeof(SerializedLevel)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SerializedLevel), obj.GetType());
         {
             // A null string is left out entirely, so on read the field keeps whatever the target
             // object already held.
@@ -222,7 +222,7 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
     private static void Write(SerializedLevelPackage obj, ProtoBuf.ProtoWriter dest)
     {
         // Same exact-type rule as for SerializedLevel.
-        if (((object)obj).GetType() != typeof(SerializedLevelPackage)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SerializedLevelPackage), ((object)obj).GetType());
+        if (obj.GetType() != typeof(SerializedLevelPackage)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SerializedLevelPackage), obj.GetType());
         {
             string val = obj.package;
             if (val != null)
@@ -288,7 +288,7 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
     /// </summary>
     private static void Write(SerializedProfile obj, ProtoBuf.ProtoWriter dest)
     {
-        if (((object)obj).GetType() != typeof(SerializedProfile)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SerializedProfile), ((object)obj).GetType());
+        if (obj.GetType() != typeof(SerializedProfile)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SerializedProfile), obj.GetType());
         {
             global::System.Collections.Generic.List<global::SerializedLevelPackage> val = obj.serializedLevelPackages;
             if (val != null)
@@ -578,7 +578,7 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
 
     private static void Write(SerializedProfileHeader obj, ProtoBuf.ProtoWriter dest)
     {
-        if (((object)obj).GetType() != typeof(SerializedProfileHeader)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SerializedProfileHeader), ((object)obj).GetType());
+        if (obj.GetType() != typeof(SerializedProfileHeader)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SerializedProfileHeader), obj.GetType());
         {
             global::SerializedProfileHeader.Version val = obj.version;
             // The enum's default value is never written, so a header holding the default reads
@@ -651,7 +651,7 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
     private static void Write(SerializedReplaySavegame obj, ProtoBuf.ProtoWriter dest)
     {
         // Same exact-type rule as for SerializedLevel.
-        if (((object)obj).GetType() != typeof(SerializedReplaySavegame)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SerializedReplaySavegame), ((object)obj).GetType());
+        if (obj.GetType() != typeof(SerializedReplaySavegame)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SerializedReplaySavegame), obj.GetType());
         {
             string val = obj.id;
             if (val != null)
@@ -840,7 +840,7 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
     /// </summary>
     private static void Write(SerializedStatistics obj, ProtoBuf.ProtoWriter dest)
     {
-        if (((object)obj).GetType() != typeof(SerializedStatistics)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SerializedStatistics), ((object)obj).GetType());
+        if (obj.GetType() != typeof(SerializedStatistics)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SerializedStatistics), obj.GetType());
     }
     private static global::SerializedStatistics Read(global::SerializedStatistics obj, ProtoBuf.ProtoReader source)
     {
@@ -867,7 +867,7 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
     /// </summary>
     private static void Write(SerializedTutorialState obj, ProtoBuf.ProtoWriter dest)
     {
-        if (((object)obj).GetType() != typeof(SerializedTutorialState)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SerializedTutorialState), ((object)obj).GetType());
+        if (obj.GetType() != typeof(SerializedTutorialState)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SerializedTutorialState), obj.GetType());
     }
     private static global::SerializedTutorialState Read(global::SerializedTutorialState obj, ProtoBuf.ProtoReader source)
     {
