@@ -38,12 +38,9 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
         ProtoReader.NoteObject(instance, b);
         a = instance;
       }
-      SerializedVector3 serializedVector3_1 = a.position;
       token = ProtoReader.StartSubItem(b);
-      SerializedVector3 serializedVector3_2 = BridgeConstructorSerializer.Read(serializedVector3_1, b);
+      a.position = BridgeConstructorSerializer.Read(a.position, b);
       ProtoReader.EndSubItem(token, b);
-      SerializedVector3 serializedVector3_3 = serializedVector3_2;
-      a.position = serializedVector3_3;
     }
     else if (fieldNumber == 2)
     {
@@ -53,12 +50,9 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
         ProtoReader.NoteObject(instance, b);
         a = instance;
       }
-      Float16 float16_1 = a.rotation;
       token = ProtoReader.StartSubItem(b);
-      Float16 float16_2 = BridgeConstructorSerializer.Read(float16_1, b);
+      a.rotation = BridgeConstructorSerializer.Read(a.rotation, b);
       ProtoReader.EndSubItem(token, b);
-      Float16 float16_3 = float16_2;
-      a.rotation = float16_3;
     }
     else if (fieldNumber == 3)
     {
@@ -68,12 +62,9 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
         ProtoReader.NoteObject(instance, b);
         a = instance;
       }
-      Float16 float16_1 = a.size;
       token = ProtoReader.StartSubItem(b);
-      Float16 float16_2 = BridgeConstructorSerializer.Read(float16_1, b);
+      a.size = BridgeConstructorSerializer.Read(a.size, b);
       ProtoReader.EndSubItem(token, b);
-      Float16 float16_3 = float16_2;
-      a.size = float16_3;
     }
     else if (fieldNumber == 4)
     {
@@ -83,12 +74,9 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
         ProtoReader.NoteObject(instance, b);
         a = instance;
       }
-      Float16 float16_1 = a.startLifetime;
       token = ProtoReader.StartSubItem(b);
-      Float16 float16_2 = BridgeConstructorSerializer.Read(float16_1, b);
+      a.startLifetime = BridgeConstructorSerializer.Read(a.startLifetime, b);
       ProtoReader.EndSubItem(token, b);
-      Float16 float16_3 = float16_2;
-      a.startLifetime = float16_3;
     }
     else if (fieldNumber == 5)
     {
@@ -98,12 +86,9 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
         ProtoReader.NoteObject(instance, b);
         a = instance;
       }
-      Float16 float16_1 = a.lifetime;
       token = ProtoReader.StartSubItem(b);
-      Float16 float16_2 = BridgeConstructorSerializer.Read(float16_1, b);
+      a.lifetime = BridgeConstructorSerializer.Read(a.lifetime, b);
       ProtoReader.EndSubItem(token, b);
-      Float16 float16_3 = float16_2;
-      a.lifetime = float16_3;
     }
     else if (fieldNumber == 6)
     {
@@ -113,12 +98,9 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
         ProtoReader.NoteObject(instance, b);
         a = instance;
       }
-      SerializedColor32 serializedColor32_1 = a.color;
       token = ProtoReader.StartSubItem(b);
-      SerializedColor32 serializedColor32_2 = BridgeConstructorSerializer.Read(serializedColor32_1, b);
+      a.color = BridgeConstructorSerializer.Read(a.color, b);
       ProtoReader.EndSubItem(token, b);
-      SerializedColor32 serializedColor32_3 = serializedColor32_2;
-      a.color = serializedColor32_3;
     }
     else if (fieldNumber == 7)
     {
@@ -128,12 +110,9 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
         ProtoReader.NoteObject(instance, b);
         a = instance;
       }
-      SerializedVector3 serializedVector3_1 = a.axisOfRotation;
       token = ProtoReader.StartSubItem(b);
-      SerializedVector3 serializedVector3_2 = BridgeConstructorSerializer.Read(serializedVector3_1, b);
+      a.axisOfRotation = BridgeConstructorSerializer.Read(a.axisOfRotation, b);
       ProtoReader.EndSubItem(token, b);
-      SerializedVector3 serializedVector3_3 = serializedVector3_2;
-      a.axisOfRotation = serializedVector3_3;
     }
     else if (fieldNumber == 8)
     {
@@ -155,12 +134,9 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
         ProtoReader.NoteObject(instance, b);
         a = instance;
       }
-      SerializedVector3 serializedVector3_1 = a.velocity;
       token = ProtoReader.StartSubItem(b);
-      SerializedVector3 serializedVector3_2 = BridgeConstructorSerializer.Read(serializedVector3_1, b);
+      a.velocity = BridgeConstructorSerializer.Read(a.velocity, b);
       ProtoReader.EndSubItem(token, b);
-      SerializedVector3 serializedVector3_3 = serializedVector3_2;
-      a.velocity = serializedVector3_3;
     }
     else if (fieldNumber == 10)
     {
@@ -170,12 +146,9 @@ private static SerializedParticle Read(SerializedParticle a, ProtoReader b)
         ProtoReader.NoteObject(instance, b);
         a = instance;
       }
-      Float16 float16_1 = a.angularVelocity;
       token = ProtoReader.StartSubItem(b);
-      Float16 float16_2 = BridgeConstructorSerializer.Read(float16_1, b);
+      a.angularVelocity = BridgeConstructorSerializer.Read(a.angularVelocity, b);
       ProtoReader.EndSubItem(token, b);
-      Float16 float16_3 = float16_2;
-      a.angularVelocity = float16_3;
     }
     else
     {
@@ -251,13 +224,10 @@ private static SerializedParticleSystem Read(SerializedParticleSystem a, ProtoRe
       int fieldNumber1 = b.FieldNumber;
       do
       {
-        List<ParticlesKeyframe> particlesKeyframes3 = particlesKeyframes1;
-        ParticlesKeyframe particlesKeyframe1 = new ParticlesKeyframe();
-        ParticlesKeyframe particlesKeyframe2 = particlesKeyframe1;
         SubItemToken token = ProtoReader.StartSubItem(b);
-        ParticlesKeyframe particlesKeyframe3 = BridgeConstructorSerializer.Read(particlesKeyframe2, b);
+        ParticlesKeyframe particlesKeyframe = BridgeConstructorSerializer.Read(new ParticlesKeyframe(), b);
         ProtoReader.EndSubItem(token, b);
-        particlesKeyframes3.Add(particlesKeyframe3);
+        particlesKeyframes1.Add(particlesKeyframe);
       }
       while (b.TryReadFieldHeader(fieldNumber1));
       // The property is assigned only when a fresh list was created. An existing list has already
@@ -416,13 +386,10 @@ private static SerializedRenderer Read(SerializedRenderer a, ProtoReader b)
       int fieldNumber1 = b.FieldNumber;
       do
       {
-        List<BooleanKeyframe> booleanKeyframes3 = booleanKeyframes1;
-        BooleanKeyframe booleanKeyframe1 = new BooleanKeyframe();
-        BooleanKeyframe booleanKeyframe2 = booleanKeyframe1;
         SubItemToken token = ProtoReader.StartSubItem(b);
-        BooleanKeyframe booleanKeyframe3 = BridgeConstructorSerializer.Read(booleanKeyframe2, b);
+        BooleanKeyframe booleanKeyframe = BridgeConstructorSerializer.Read(new BooleanKeyframe(), b);
         ProtoReader.EndSubItem(token, b);
-        booleanKeyframes3.Add(booleanKeyframe3);
+        booleanKeyframes1.Add(booleanKeyframe);
       }
       while (b.TryReadFieldHeader(fieldNumber1));
       List<BooleanKeyframe> booleanKeyframes5 = booleanKeyframes2 == booleanKeyframes1 ? null : booleanKeyframes1;
@@ -450,12 +417,9 @@ private static SerializedRenderer Read(SerializedRenderer a, ProtoReader b)
       }
       // The existing scale-offset is passed in, so any component left out of the nested message
       // keeps its current value.
-      SerializedVector4 serializedVector4_1 = a.lightmapScaleOffset;
       SubItemToken token = ProtoReader.StartSubItem(b);
-      SerializedVector4 serializedVector4_2 = BridgeConstructorSerializer.Read(serializedVector4_1, b);
+      a.lightmapScaleOffset = BridgeConstructorSerializer.Read(a.lightmapScaleOffset, b);
       ProtoReader.EndSubItem(token, b);
-      SerializedVector4 serializedVector4_3 = serializedVector4_2;
-      a.lightmapScaleOffset = serializedVector4_3;
     }
     else
     {
@@ -516,13 +480,12 @@ private static SerializedSkinnedMeshRenderer Read(SerializedSkinnedMeshRenderer 
       int fieldNumber1 = b.FieldNumber;
       do
       {
-        List<SerializedBlendShape> serializedBlendShapes3 = serializedBlendShapes1;
         SubItemToken token = ProtoReader.StartSubItem(b);
         // Null is passed, so the blend-shape reader builds each element itself. Nothing is
         // pre-allocated here, unlike the other keyframe lists.
         SerializedBlendShape serializedBlendShape = BridgeConstructorSerializer.Read((SerializedBlendShape) null, b);
         ProtoReader.EndSubItem(token, b);
-        serializedBlendShapes3.Add(serializedBlendShape);
+        serializedBlendShapes1.Add(serializedBlendShape);
       }
       while (b.TryReadFieldHeader(fieldNumber1));
       List<SerializedBlendShape> serializedBlendShapes5 = serializedBlendShapes2 == serializedBlendShapes1 ? null : serializedBlendShapes1;
@@ -618,13 +581,10 @@ private static SerializedTransform Read(SerializedTransform a, ProtoReader b)
       int fieldNumber1 = b.FieldNumber;
       do
       {
-        List<StuntsPositionKeyframe> positionKeyframes3 = positionKeyframes1;
-        StuntsPositionKeyframe positionKeyframe1 = new StuntsPositionKeyframe();
-        StuntsPositionKeyframe positionKeyframe2 = positionKeyframe1;
         SubItemToken token = ProtoReader.StartSubItem(b);
-        StuntsPositionKeyframe positionKeyframe3 = BridgeConstructorSerializer.Read(positionKeyframe2, b);
+        StuntsPositionKeyframe positionKeyframe = BridgeConstructorSerializer.Read(new StuntsPositionKeyframe(), b);
         ProtoReader.EndSubItem(token, b);
-        positionKeyframes3.Add(positionKeyframe3);
+        positionKeyframes1.Add(positionKeyframe);
       }
       while (b.TryReadFieldHeader(fieldNumber1));
       List<StuntsPositionKeyframe> positionKeyframes5 = positionKeyframes2 == positionKeyframes1 ? null : positionKeyframes1;
@@ -646,13 +606,10 @@ private static SerializedTransform Read(SerializedTransform a, ProtoReader b)
       int fieldNumber1 = b.FieldNumber;
       do
       {
-        List<QuaternionKeyframe> quaternionKeyframes3 = quaternionKeyframes1;
-        QuaternionKeyframe quaternionKeyframe1 = new QuaternionKeyframe();
-        QuaternionKeyframe quaternionKeyframe2 = quaternionKeyframe1;
         SubItemToken token = ProtoReader.StartSubItem(b);
-        QuaternionKeyframe quaternionKeyframe3 = BridgeConstructorSerializer.Read(quaternionKeyframe2, b);
+        QuaternionKeyframe quaternionKeyframe = BridgeConstructorSerializer.Read(new QuaternionKeyframe(), b);
         ProtoReader.EndSubItem(token, b);
-        quaternionKeyframes3.Add(quaternionKeyframe3);
+        quaternionKeyframes1.Add(quaternionKeyframe);
       }
       while (b.TryReadFieldHeader(fieldNumber1));
       List<QuaternionKeyframe> quaternionKeyframes5 = quaternionKeyframes2 == quaternionKeyframes1 ? null : quaternionKeyframes1;
@@ -674,13 +631,10 @@ private static SerializedTransform Read(SerializedTransform a, ProtoReader b)
       int fieldNumber1 = b.FieldNumber;
       do
       {
-        List<Vector3Keyframe> vector3Keyframes3 = vector3Keyframes1;
-        Vector3Keyframe vector3Keyframe1 = new Vector3Keyframe();
-        Vector3Keyframe vector3Keyframe2 = vector3Keyframe1;
         SubItemToken token = ProtoReader.StartSubItem(b);
-        Vector3Keyframe vector3Keyframe3 = BridgeConstructorSerializer.Read(vector3Keyframe2, b);
+        Vector3Keyframe vector3Keyframe = BridgeConstructorSerializer.Read(new Vector3Keyframe(), b);
         ProtoReader.EndSubItem(token, b);
-        vector3Keyframes3.Add(vector3Keyframe3);
+        vector3Keyframes1.Add(vector3Keyframe);
       }
       while (b.TryReadFieldHeader(fieldNumber1));
       List<Vector3Keyframe> vector3Keyframes5 = vector3Keyframes2 == vector3Keyframes1 ? null : vector3Keyframes1;
