@@ -107,20 +107,15 @@ using System.Collections.Generic;
                         int num = b.FieldNumber;
                         do
                             {
-                                List<TordeRel.Replay.TordeRelReplay.FloatKeyframe> c = f2;
-                                TordeRel.Replay.TordeRelReplay.FloatKeyframe d;
                                 // Keyframes start from their default value and are filled by the
-                                // nested Read. Only the returned value is added, so the nested
-                                // reader's result must be used rather than the local.
-                                d = default(TordeRel.Replay.TordeRelReplay.FloatKeyframe);
-                                TordeRel.Replay.TordeRelReplay.FloatKeyframe e = d;
+                                // nested Read, whose returned value is what is added.
                                 // Every StartSubItem must be matched by EndSubItem with the same
                                 // token. The reader relies on this to check that the nested
                                 // message consumed exactly its length prefix.
                                 SubItemToken token = ProtoReader.StartSubItem (b);
-                                TordeRel.Replay.TordeRelReplay.FloatKeyframe f = Read (e, b);
+                                TordeRel.Replay.TordeRelReplay.FloatKeyframe f = Read (default(TordeRel.Replay.TordeRelReplay.FloatKeyframe), b);
                                 ProtoReader.EndSubItem (token, b);
-                                c.Add(f);
+                                f2.Add(f);
                             } while(b.TryReadFieldHeader(num));
                         // f1 is set only when the list was created here. If the object already had
                         // a list, items were appended to it in place and the property is not
@@ -144,14 +139,10 @@ using System.Collections.Generic;
                         int num2 = b.FieldNumber;
                         do
                             {
-                                List<TordeRel.Replay.TordeRelReplay.FloatKeyframe> c = f4;
-                                TordeRel.Replay.TordeRelReplay.FloatKeyframe d;
-                                d = default(TordeRel.Replay.TordeRelReplay.FloatKeyframe);
-                                TordeRel.Replay.TordeRelReplay.FloatKeyframe e = d;
                                 SubItemToken token = ProtoReader.StartSubItem (b);
-                                TordeRel.Replay.TordeRelReplay.FloatKeyframe f = Read (e, b);
+                                TordeRel.Replay.TordeRelReplay.FloatKeyframe f = Read (default(TordeRel.Replay.TordeRelReplay.FloatKeyframe), b);
                                 ProtoReader.EndSubItem (token, b);
-                                c.Add(f);
+                                f4.Add(f);
                             } while(b.TryReadFieldHeader(num2));
                         f3 = f3!=f4?f4:null;
                         if(f3!=null) {
@@ -226,14 +217,10 @@ using System.Collections.Generic;
                         int num = b.FieldNumber;
                         do
                             {
-                                List<TordeRel.Replay.TordeRelReplay.FloatKeyframe> c = f2;
-                                TordeRel.Replay.TordeRelReplay.FloatKeyframe d;
-                                d = default(TordeRel.Replay.TordeRelReplay.FloatKeyframe);
-                                TordeRel.Replay.TordeRelReplay.FloatKeyframe e = d;
                                 SubItemToken token = ProtoReader.StartSubItem (b);
-                                TordeRel.Replay.TordeRelReplay.FloatKeyframe f = Read (e, b);
+                                TordeRel.Replay.TordeRelReplay.FloatKeyframe f = Read (default(TordeRel.Replay.TordeRelReplay.FloatKeyframe), b);
                                 ProtoReader.EndSubItem (token, b);
-                                c.Add(f);
+                                f2.Add(f);
                             } while(b.TryReadFieldHeader(num));
                         // Same merge rule as for the audio keyframes. An existing weightKeyframes
                         // list is appended to in place.
@@ -389,14 +376,10 @@ using System.Collections.Generic;
                         int num = b.FieldNumber;
                         do
                             {
-                                List<TordeRel.Replay.TordeRelReplay.ColorKeyframe> c = f2;
-                                TordeRel.Replay.TordeRelReplay.ColorKeyframe d;
-                                d = default(TordeRel.Replay.TordeRelReplay.ColorKeyframe);
-                                TordeRel.Replay.TordeRelReplay.ColorKeyframe e = d;
                                 SubItemToken token = ProtoReader.StartSubItem (b);
-                                TordeRel.Replay.TordeRelReplay.ColorKeyframe f = Read (e, b);
+                                TordeRel.Replay.TordeRelReplay.ColorKeyframe f = Read (default(TordeRel.Replay.TordeRelReplay.ColorKeyframe), b);
                                 ProtoReader.EndSubItem (token, b);
-                                c.Add(f);
+                                f2.Add(f);
                             } while(b.TryReadFieldHeader(num));
                         // Same merge rule: existing colorKeyframes are extended, and a missing
                         // list is replaced by the one built here.
@@ -594,14 +577,10 @@ using System.Collections.Generic;
                         int num = b.FieldNumber;
                         do
                             {
-                                List<TordeRel.Replay.TordeRelReplay.BooleanKeyframe> c = f2;
-                                TordeRel.Replay.TordeRelReplay.BooleanKeyframe d;
-                                d = default(TordeRel.Replay.TordeRelReplay.BooleanKeyframe);
-                                TordeRel.Replay.TordeRelReplay.BooleanKeyframe e = d;
                                 SubItemToken token = ProtoReader.StartSubItem (b);
-                                TordeRel.Replay.TordeRelReplay.BooleanKeyframe f = Read (e, b);
+                                TordeRel.Replay.TordeRelReplay.BooleanKeyframe f = Read (default(TordeRel.Replay.TordeRelReplay.BooleanKeyframe), b);
                                 ProtoReader.EndSubItem (token, b);
-                                c.Add(f);
+                                f2.Add(f);
                             } while(b.TryReadFieldHeader(num));
                         // Existing isActiveKeyframes are appended to, not replaced. A missing list
                         // is replaced by the new one.
