@@ -38,25 +38,21 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                 // case and appends to the same list rather than replacing it.
                 do
                 {
-                    List<TordeRelReplay.StringKeyframe> value = list;
                     // Each keyframe starts from its default value, so any field missing from the
                     // stream stays at that default.
-                    TordeRelReplay.StringKeyframe arg = default(TordeRelReplay.StringKeyframe);
-                    TordeRelReplay.StringKeyframe arg2 = arg;
                     SubItemToken token = ProtoReader.StartSubItem(source);
-                    TordeRelReplay.StringKeyframe item = Read(arg2, source);
+                    TordeRelReplay.StringKeyframe item = Read(default(TordeRelReplay.StringKeyframe), source);
                     ProtoReader.EndSubItem(token, source);
-                    value.Add(item);
+                    list.Add(item);
                 }
                 while (source.TryReadFieldHeader(fieldNumber));
                 // The list is written back only when a new one was made here. An existing list has
                 // already had the items appended to it in place, so assigning it again would
                 // change nothing.
                 obj2 = ((obj2 == list) ? null : list);
-                var obj3 = obj2;
-                if (obj3 != null)
+                if (obj2 != null)
                 {
-                    obj.textKeyframes = obj3;
+                    obj.textKeyframes = obj2;
                 }
                 break;
             // An unknown field still forces the instance into existence before it is skipped. A
@@ -248,8 +244,7 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
         {
             return;
         }
-        List<TordeRelReplay.ColorKeyframe> list = colorKeyframes;
-        foreach (TordeRelReplay.ColorKeyframe item in list)
+        foreach (TordeRelReplay.ColorKeyframe item in colorKeyframes)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             SubItemToken token = ProtoWriter.StartSubItem(null, dest);
@@ -284,22 +279,18 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                 // appended to the same list through the outer loop.
                 do
                 {
-                    List<TordeRelReplay.ColorKeyframe> value = list;
-                    TordeRelReplay.ColorKeyframe arg = default(TordeRelReplay.ColorKeyframe);
-                    TordeRelReplay.ColorKeyframe arg2 = arg;
                     SubItemToken token = ProtoReader.StartSubItem(source);
-                    TordeRelReplay.ColorKeyframe item = Read(arg2, source);
+                    TordeRelReplay.ColorKeyframe item = Read(default(TordeRelReplay.ColorKeyframe), source);
                     ProtoReader.EndSubItem(token, source);
-                    value.Add(item);
+                    list.Add(item);
                 }
                 while (source.TryReadFieldHeader(fieldNumber));
                 // The list is written back only when a new one was made here. An existing list has
                 // already had the items appended to it in place.
                 obj2 = ((obj2 == list) ? null : list);
-                var obj3 = obj2;
-                if (obj3 != null)
+                if (obj2 != null)
                 {
-                    obj.colorKeyframes = obj3;
+                    obj.colorKeyframes = obj2;
                 }
                 break;
             default:

@@ -426,12 +426,11 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
         if (instanceType != InstanceType.Global)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-            InstanceType instanceType2 = instanceType;
-            if (instanceType2 != InstanceType.Global)
+            if (instanceType != InstanceType.Global)
             {
-                if (instanceType2 != InstanceType.Replay)
+                if (instanceType != InstanceType.Replay)
                 {
-                    ProtoWriter.ThrowEnumException(writer, instanceType2);
+                    ProtoWriter.ThrowEnumException(writer, instanceType);
                 }
                 else
                 {
@@ -595,10 +594,9 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                                                                         SubItemToken token = ProtoReader.StartSubItem(reader);
                                                                         SerializedAudioSource result = Read(audioSource, reader);
                                                                         ProtoReader.EndSubItem(token, reader);
-                                                                        SerializedAudioSource serializedAudioSource = result;
-                                                                        if (serializedAudioSource != null)
+                                                                        if (result != null)
                                                                         {
-                                                                            track.audioSource = serializedAudioSource;
+                                                                            track.audioSource = result;
                                                                         }
                                                                     }
                                                                 }
@@ -614,10 +612,9 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                                                                     SubItemToken token = ProtoReader.StartSubItem(reader);
                                                                     SerializedActivateCameraBlur result = Read(activateCameraBlur, reader);
                                                                     ProtoReader.EndSubItem(token, reader);
-                                                                    SerializedActivateCameraBlur serializedActivateCameraBlur = result;
-                                                                    if (serializedActivateCameraBlur != null)
+                                                                    if (result != null)
                                                                     {
-                                                                        track.activateCameraBlur = serializedActivateCameraBlur;
+                                                                        track.activateCameraBlur = result;
                                                                     }
                                                                 }
                                                             }
@@ -633,10 +630,9 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                                                                 SubItemToken token = ProtoReader.StartSubItem(reader);
                                                                 SerializedVehicleCollisionEffectsMaterialColor result = Read(vehicleCollisionEffectsMaterialColor, reader);
                                                                 ProtoReader.EndSubItem(token, reader);
-                                                                SerializedVehicleCollisionEffectsMaterialColor serializedVehicleCollisionEffectsMaterialColor = result;
-                                                                if (serializedVehicleCollisionEffectsMaterialColor != null)
+                                                                if (result != null)
                                                                 {
-                                                                    track.vehicleCollisionEffectsMaterialColor = serializedVehicleCollisionEffectsMaterialColor;
+                                                                    track.vehicleCollisionEffectsMaterialColor = result;
                                                                 }
                                                             }
                                                         }
@@ -652,10 +648,9 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                                                             SubItemToken token = ProtoReader.StartSubItem(reader);
                                                             SerializedParticleSystem result = Read(particleSystem, reader);
                                                             ProtoReader.EndSubItem(token, reader);
-                                                            SerializedParticleSystem serializedParticleSystem = result;
-                                                            if (serializedParticleSystem != null)
+                                                            if (result != null)
                                                             {
-                                                                track.particleSystem = serializedParticleSystem;
+                                                                track.particleSystem = result;
                                                             }
                                                         }
                                                     }
@@ -671,10 +666,9 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                                                         SubItemToken token = ProtoReader.StartSubItem(reader);
                                                         SerializedSkinnedMeshRenderer result = Read(skinnedMeshRenderer, reader);
                                                         ProtoReader.EndSubItem(token, reader);
-                                                        SerializedSkinnedMeshRenderer serializedSkinnedMeshRenderer = result;
-                                                        if (serializedSkinnedMeshRenderer != null)
+                                                        if (result != null)
                                                         {
-                                                            track.skinnedMeshRenderer = serializedSkinnedMeshRenderer;
+                                                            track.skinnedMeshRenderer = result;
                                                         }
                                                     }
                                                 }
@@ -690,10 +684,9 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                                                     SubItemToken token = ProtoReader.StartSubItem(reader);
                                                     SerializedUiText result = Read(uiText, reader);
                                                     ProtoReader.EndSubItem(token, reader);
-                                                    SerializedUiText serializedUiText = result;
-                                                    if (serializedUiText != null)
+                                                    if (result != null)
                                                     {
-                                                        track.uiText = serializedUiText;
+                                                        track.uiText = result;
                                                     }
                                                 }
                                             }
@@ -709,10 +702,9 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                                                 SubItemToken token = ProtoReader.StartSubItem(reader);
                                                 SerializedRenderer result = Read(renderer, reader);
                                                 ProtoReader.EndSubItem(token, reader);
-                                                SerializedRenderer serializedRenderer = result;
-                                                if (serializedRenderer != null)
+                                                if (result != null)
                                                 {
-                                                    track.renderer = serializedRenderer;
+                                                    track.renderer = result;
                                                 }
                                             }
                                         }
@@ -728,10 +720,9 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                                             SubItemToken token = ProtoReader.StartSubItem(reader);
                                             SerializedBridgeLinkColor result = Read(bridgeLinkColor, reader);
                                             ProtoReader.EndSubItem(token, reader);
-                                            SerializedBridgeLinkColor serializedBridgeLinkColor = result;
-                                            if (serializedBridgeLinkColor != null)
+                                            if (result != null)
                                             {
-                                                track.bridgeLinkColor = serializedBridgeLinkColor;
+                                                track.bridgeLinkColor = result;
                                             }
                                         }
                                     }
@@ -747,10 +738,9 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                                         SubItemToken token = ProtoReader.StartSubItem(reader);
                                         SerializedTransform result = Read(transform, reader);
                                         ProtoReader.EndSubItem(token, reader);
-                                        SerializedTransform serializedTransform = result;
-                                        if (serializedTransform != null)
+                                        if (result != null)
                                         {
-                                            track.transform = serializedTransform;
+                                            track.transform = result;
                                         }
                                     }
                                 }
@@ -766,10 +756,9 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
                                     SubItemToken token = ProtoReader.StartSubItem(reader);
                                     SerializedGameObject result = Read(gameObject, reader);
                                     ProtoReader.EndSubItem(token, reader);
-                                    SerializedGameObject serializedGameObject = result;
-                                    if (serializedGameObject != null)
+                                    if (result != null)
                                     {
-                                        track.gameObject = serializedGameObject;
+                                        track.gameObject = result;
                                     }
                                 }
                             }
@@ -894,8 +883,7 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
         List<GameObjectTrack> gameObjectTracks = replay.gameObjectTracks;
         if (gameObjectTracks != null)
         {
-            List<GameObjectTrack> list = gameObjectTracks;
-            foreach (GameObjectTrack current in list)
+            foreach (GameObjectTrack current in gameObjectTracks)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
                 // Each track goes through the reference-tracking path. A track that also appears
@@ -1008,10 +996,9 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
         if (version != default(ReplayHeader.Version))
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-            ReplayHeader.Version version2 = version;
-            if (version2 != ReplayHeader.Version.Current)
+            if (version != ReplayHeader.Version.Current)
             {
-                ProtoWriter.ThrowEnumException(writer, version2);
+                ProtoWriter.ThrowEnumException(writer, version);
             }
             else
             {
@@ -1082,8 +1069,7 @@ public sealed partial class BridgeConstructorSerializer : TypeModel
         List<BooleanKeyframe> isBlurredKeyframes = cameraBlur.isBlurredKeyframes;
         if (isBlurredKeyframes != null)
         {
-            List<BooleanKeyframe> list = isBlurredKeyframes;
-            foreach (BooleanKeyframe current in list)
+            foreach (BooleanKeyframe current in isBlurredKeyframes)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
                 // A null is passed in place of the object, so the keyframe is not
